@@ -1,0 +1,9 @@
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+    public static class CertificateValidation
+    {
+        public static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            return sslPolicyErrors == SslPolicyErrors.None;
+        }
+    }

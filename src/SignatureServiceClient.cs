@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+internal sealed class SignatureServiceClient
+{
+	private bool trustAllCertificates;
+
+	private string lastError;
+
+	public SignatureServiceClient(bool trustAll)
+	{
+		this.SetTrustAllCertificates(trustAll);
+	}
+
+	public bool GetTrustAllCertificates()
+	{
+		return this.trustAllCertificates;
+	}
+
+	public void SetTrustAllCertificates(bool value)
+	{
+		this.trustAllCertificates = value;
+	}
+
+	public byte[] PostWithCertificateFile(byte[] data, string certificatePath, string url)
+	{
+		X509Certificate2Collection x509Certificate2Collection = null;
+		if (!string.IsNullOrEmpty(certificatePath))
+		{
+			X509Certificate cert = new X509Certificate(File.ReadAllBytes(certificatePath));
+			x509Certificate2Collection = new X509Certificate2Collection();
+			x509Certificate2Collection.Add(cert);
+		}
+		return this.PostWithCertificates(data, x509Certificate2Collection, url);
+	}
+
+	public byte[] PostWithCertificateFromStore(byte[] data, string issuerName, string serialNumber, string url)
+	{
+		X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+		x509Store.Open(OpenFlags.ReadOnly);
+		try
+		{
+			X509Certificate2Collection certificates = x509Store.Certificates.Find(X509FindType.FindBySerialNumber, (object)serialNumber, true);
+			if (certificates.Count > 1)
+			{
+				certificates = certificates.Find(X509FindType.FindByIssuerName, (object)issuerName, true);
+			}
+			if (certificates.Count != 1)
+			{
+				throw new Exception(string.Format(StringDecryptor.DecodeString(111642526), issuerName, serialNumber, Environment.NewLine));
+			}
+			X509Certificate2Collection x509Certificate2Collection = new X509Certificate2Collection();
+			x509Certificate2Collection.Add(certificates[0]);
+			return this.PostWithCertificates(data, x509Certificate2Collection, url);
+		}
+		finally
+		{
+			x509Store.Close();
+		}
+	}
+
+	public byte[] PostWithCertificates(byte[] data, X509CertificateCollection certificates, string url)
+	{
+		this.SetLastError(string.Empty);
+		try
+		{
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+			bool flag = this.GetTrustAllCertificates();
+			if (flag)
+			{
+				ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate));
+			}
+			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Address))
+			{
+				WebProxy webProxy = new WebProxy(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Address, true);
+				if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName))
+				{
+					if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Domain))
+					{
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Password, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Domain);
+					}
+					else
+					{
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Password);
+					}
+				}
+				else
+				{
+					webProxy.Credentials = CredentialCache.DefaultCredentials;
+				}
+				httpWebRequest.Proxy = webProxy;
+			}
+			if (certificates != null)
+			{
+				httpWebRequest.ClientCertificates = certificates;
+			}
+			httpWebRequest.Method = StringDecryptor.DecodeString(111641826);
+			httpWebRequest.ContentType = StringDecryptor.DecodeString(111641847);
+			httpWebRequest.ContentLength = (long)data.Length;
+			Stream requestStream = httpWebRequest.GetRequestStream();
+			requestStream.Write(data, 0, data.Length);
+			requestStream.Close();
+			HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+			if (!string.Equals(httpWebResponse.ContentType, StringDecryptor.DecodeString(111641621), StringComparison.CurrentCultureIgnoreCase))
+			{
+				throw new Exception(StringDecryptor.DecodeString(111641651) + httpWebResponse.ContentType);
+			}
+			BufferedStream bufferedStream = new BufferedStream(httpWebResponse.GetResponseStream());
+			bufferedStream.Flush();
+			MemoryStream memoryStream = new MemoryStream();
+			bufferedStream.CopyTo(memoryStream);
+			bufferedStream.Close();
+			return memoryStream.ToArray();
+		}
+		catch (Exception ex)
+		{
+			this.SetLastError(ex.ToString() + Environment.NewLine + StringDecryptor.DecodeString(111641711) + url);
+			return null;
+		}
+		finally
+		{
+			if (this.GetTrustAllCertificates())
+			{
+				ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate));
+			}
+		}
+	}
+
+	public string GetLastError()
+	{
+		return this.lastError;
+	}
+
+	private void SetLastError(string message)
+	{
+		this.lastError = message;
+	}
+}
