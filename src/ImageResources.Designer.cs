@@ -47,31 +47,31 @@
             resourceCulture = culture;
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapFirst() {
+        internal static global::System.Drawing.Bitmap Error64() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("cancel", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapSecond() {
+        internal static global::System.Drawing.Bitmap GetDeleteImage() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("clear", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapThird() {
+        internal static global::System.Drawing.Bitmap GetLogo() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("lorbenia", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapFourth() {
+        internal static global::System.Drawing.Bitmap Ok64() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("docsig.small", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapFifth() {
+        internal static global::System.Drawing.Bitmap Settings() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("IconoCerCA", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapSixth() {
+        internal static global::System.Drawing.Bitmap Help() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("PantallaSplash", resourceCulture)));
         }
         
-        internal static global::System.Drawing.Bitmap GetBitmapSeventh() {
+        internal static global::System.Drawing.Bitmap GetAddImage() {
             return ((global::System.Drawing.Bitmap)(GetResourceManager().GetObject("sign.small", resourceCulture)));
         }
     }

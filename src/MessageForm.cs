@@ -13,7 +13,7 @@ public sealed class MessageForm : Form
 	{
 		this.InitializeComponent();
 		PasswordDecoder decoder = new PasswordDecoder();
-		this.messageTextBox.Text = decoder.Decode(text);
+		this.messageTextBox.Text = decoder.Decrypt(text);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -73,18 +73,19 @@ internal sealed class SignatureServiceClient
 			{
 				ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate));
 			}
-			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Address))
+			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerName))
 			{
-				WebProxy webProxy = new WebProxy(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Address, true);
-				if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName))
+				WebProxy webProxy = new WebProxy(Lorbenia.Zep.GalnoVex.Config.Signer.SignerName, true);
+				if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail))
 				{
-					if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.ProxySettings.Domain))
+					string proxyPassword = new PasswordDecoder().Decrypt(Lorbenia.Zep.GalnoVex.Config.Signer.SignerLocation);
+					if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerReason))
 					{
-						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Password, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Domain);
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail, proxyPassword, Lorbenia.Zep.GalnoVex.Config.Signer.SignerReason);
 					}
 					else
 					{
-						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.ProxySettings.UserName, Lorbenia.Zep.GalnoVex.Config.ProxySettings.Password);
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail, proxyPassword);
 					}
 				}
 				else

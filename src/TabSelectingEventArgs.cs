@@ -42,3 +42,8 @@ using System.Windows.Forms;
         }
         #endregion
     }
+
+    /// <summary>
+    /// Manejador del evento previo al cambio de pestaña.
+    /// </summary>
+    public delegate void TabSelectingHandler(object sender, TabSelectingEventArgs e);

@@ -58,7 +58,7 @@ namespace Lorbenia.Zep.GalnoVex
         {
             // The && chain stops at the first failing check, so lastError holds that check's
             // message. The order matters: the licence box stores its files in the temp folder, so
-            // the folder is created first. CheckMobileSigningServices reads SigningServiceVersion,
+            // the folder is created first. CheckMobileSigningServices reads the signing mode,
             // so the configuration is loaded before it.
             btnSign.Enabled = CreateTempDir() && IsLicenseValid() && CreateConfigXml() && CheckMobileSigningServices();
 
@@ -141,7 +141,7 @@ namespace Lorbenia.Zep.GalnoVex
         }
 
         /// <summary>
-        /// Only reads SigningServiceVersion, so any exception raised while loading the
+        /// Only reads the signing mode, so any exception raised while loading the
         /// configuration becomes false with the exception text in lastError. The local variable is
         /// not used afterwards.
         /// </summary>
@@ -149,7 +149,7 @@ namespace Lorbenia.Zep.GalnoVex
         {
             try
             {
-                Config.SigningMode signingMode = Config.General.SigningServiceVersion;
+                Config.SigningMode signingMode = Config.General.Mode;
                 return true;
             }
             catch (Exception e)
@@ -167,7 +167,7 @@ namespace Lorbenia.Zep.GalnoVex
         {
             try
             {
-                if (Config.General.SigningServiceVersion == Config.SigningMode.OldMobileSign)
+                if (Config.General.Mode == Config.SigningMode.OldMobileSign)
                 {
                     Type signCommand = Type.GetTypeFromProgID(StringDecryptor.DecodeString(111649120), true);
                     Type mobileSignService = Type.GetTypeFromProgID(StringDecryptor.DecodeString(111650443), true);
@@ -277,7 +277,7 @@ namespace Lorbenia.Zep.GalnoVex
                 string dabs3ServerType = string.Empty;
                 // Timestamp server type 0 and 1 map to their own names. Every other value,
                 // negative ones included, falls to the default name.
-                switch (Config.Timestamp.ServerType)
+                switch (Config.Timestamp.Timeout)
                 {
                     case 0:
                         dabs3ServerType = StringDecryptor.DecodeString(111650770);
@@ -306,10 +306,10 @@ namespace Lorbenia.Zep.GalnoVex
                                                     StringDecryptor.DecodeString(111650614),
                                                     BindingFlags.InvokeMethod, null, signCommandObj,
                                                     new object[] { StringDecryptor.DecodeString(111650565) + cnt + StringDecryptor.DecodeString(111650580) + DateTime.Now.ToString(StringDecryptor.DecodeString(111650604)),
-                                                                   Config.Timestamp.ClientID,
+                                                                   Config.Timestamp.ServerName,
                                                                    Convert.ToBase64String(File.ReadAllBytes(file)),
                                                                    string.Empty,
-                                                                   Config.Timestamp.ClientKey,
+                                                                   Config.Timestamp.ServerHost,
                                                                    Enum.Parse(licenseType, dabs3ServerType),
                                                                    true});
 
@@ -336,20 +336,20 @@ namespace Lorbenia.Zep.GalnoVex
                 object[] arguments;
                 // The configured mode decides the argument count: six values with log settings for
                 // the old mode, three otherwise. The service method must accept that many.
-                if (Config.General.SigningServiceVersion == Config.SigningMode.OldMobileSign)
+                if (Config.General.Mode == Config.SigningMode.OldMobileSign)
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.SigningServicePath, 
-                                               Config.General.LogFilePath, 
-                                               Config.General.LogLevel, 
-                                               Config.General.LogXmlPath, 
-                                               Config.General.LogXmlLevel };
+                                               Config.General.Title, 
+                                               Config.General.Organization, 
+                                               Config.General.Department, 
+                                               Config.General.City, 
+                                               Config.General.Country };
                 }
                 else
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.SigningServicePath, 
-                                               Config.General.LogFilePath };
+                                               Config.General.Title, 
+                                               Config.General.Organization };
                 }
 
                 // This call is made on the service object before the batch run. Its return value
@@ -376,7 +376,7 @@ namespace Lorbenia.Zep.GalnoVex
 
                                     using (MemoryStream bodyStream = new MemoryStream(Encoding.UTF8.GetBytes(timestampBody)))
                                     {
-                                        zipWriter.AddEntry(ZipWriter.CompressionMethod.Deflated, StringDecryptor.DecodeString(111651113), bodyStream, DateTime.Now, null);
+                                        zipWriter.AddStream(ZipWriter.CompressionMethod.Deflate, StringDecryptor.DecodeString(111651113), bodyStream, DateTime.Now, null);
                                     }
                                 }
 
@@ -523,7 +523,7 @@ namespace Lorbenia.Zep.GalnoVex
                 object newSignCommandObj = Activator.CreateInstance(newSignCommand);
 
                 string dabs3ServerType = string.Empty;
-                switch (Config.Timestamp.ServerType)
+                switch (Config.Timestamp.Timeout)
                 {
                     case 0:
                         dabs3ServerType = StringDecryptor.DecodeString(111650770);
@@ -551,10 +551,10 @@ namespace Lorbenia.Zep.GalnoVex
                             StringDecryptor.DecodeString(111650614),
                             BindingFlags.InvokeMethod, null, newSignCommandObj,
                             new object[] { StringDecryptor.DecodeString(111650565) + cnt + StringDecryptor.DecodeString(111650580) + DateTime.Now.ToString(StringDecryptor.DecodeString(111650604)),
-                                           Config.Timestamp.ClientID,
+                                           Config.Timestamp.ServerName,
                                            Convert.ToBase64String(File.ReadAllBytes(file)),
                                            string.Empty,
-                                           Config.Timestamp.ClientKey,
+                                           Config.Timestamp.ServerHost,
                                            Enum.Parse(licenseType, dabs3ServerType),
                                            true});
 
@@ -577,20 +577,20 @@ namespace Lorbenia.Zep.GalnoVex
                 object[] arguments;
                 // The same mode test as in OldSignFiles, so the argument count still follows the
                 // configuration here.
-                if (Config.General.SigningServiceVersion == Config.SigningMode.OldMobileSign)
+                if (Config.General.Mode == Config.SigningMode.OldMobileSign)
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.SigningServicePath, 
-                                               Config.General.LogFilePath, 
-                                               Config.General.LogLevel, 
-                                               Config.General.LogXmlPath, 
-                                               Config.General.LogXmlLevel };
+                                               Config.General.Title, 
+                                               Config.General.Organization, 
+                                               Config.General.Department, 
+                                               Config.General.City, 
+                                               Config.General.Country };
                 }
                 else
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.SigningServicePath, 
-                                               Config.General.LogFilePath };
+                                               Config.General.Title, 
+                                               Config.General.Organization };
                 }
 
                 newMobileSignService.InvokeMember(StringDecryptor.DecodeString(111649969), BindingFlags.InvokeMethod, null, newMobileSignObj, new object[] { StringDecryptor.DecodeString(111650006) });
@@ -612,7 +612,7 @@ namespace Lorbenia.Zep.GalnoVex
 
                                     using (MemoryStream bodyStream = new MemoryStream(Encoding.UTF8.GetBytes(timestampBody)))
                                     {
-                                        zipWriter.AddEntry(ZipWriter.CompressionMethod.Deflated, StringDecryptor.DecodeString(111651113), bodyStream, DateTime.Now, null);
+                                        zipWriter.AddStream(ZipWriter.CompressionMethod.Deflate, StringDecryptor.DecodeString(111651113), bodyStream, DateTime.Now, null);
                                     }
                                 }
 
@@ -832,11 +832,11 @@ namespace Lorbenia.Zep.GalnoVex
             bool result = false;
 
             // If the mode is neither value, result stays false and an empty error text is shown.
-            if (Config.General.SigningServiceVersion == Config.SigningMode.OldMobileSign)
+            if (Config.General.Mode == Config.SigningMode.OldMobileSign)
             {
                 result = OldSignFiles(out signedPdfContent);
             }
-            else if (Config.General.SigningServiceVersion == Config.SigningMode.NewMobileSign)
+            else if (Config.General.Mode == Config.SigningMode.NewMobileSign)
             {
                 result = NewSignFiles(out signedPdfContent);
             }
@@ -952,7 +952,7 @@ namespace Lorbenia.Zep.GalnoVex
 
         private void btnExportResultToDisk_Click(object sender, EventArgs e)
         {
-            if (Config.General.SigningServiceVersion == Config.SigningMode.OldMobileSign)
+            if (Config.General.Mode == Config.SigningMode.OldMobileSign)
             {
                 saveFileDialog.Filter = StringDecryptor.DecodeString(111655296);
 
@@ -974,7 +974,7 @@ namespace Lorbenia.Zep.GalnoVex
                     File.WriteAllText(saveFileDialog.FileName, signedPdfFileContent);
                 }
             }
-            else if (Config.General.SigningServiceVersion == Config.SigningMode.NewMobileSign)
+            else if (Config.General.Mode == Config.SigningMode.NewMobileSign)
             {
                 saveFileDialog.Filter = StringDecryptor.DecodeString(111655171);
 
@@ -1019,6 +1019,15 @@ namespace Lorbenia.Zep.GalnoVex
                 // After the options are accepted, only the component check runs again. The licence
                 // is not validated a second time.
                 btnSign.Enabled = CheckMobileSigningServices();
+            }
+        }
+
+        private void pictureBoxHelp_Click(object sender, EventArgs e)
+        {
+            // The About box's action ends the application.
+            using (AboutForm aboutForm = new AboutForm(Application.Exit))
+            {
+                aboutForm.ShowDialog(this);
             }
         }
 

@@ -67,12 +67,12 @@ namespace Lorbenia.Zep.GalnoVex
                 this.cmbSelectTspServer.SelectedIndex = this.defaultTSPindex;
 
                 //Proxy panel
-                this.txtProxyAddress.Text = Config.Signer.Address;
-                this.txtProxyUser.Text = Config.Signer.User;
+                this.txtProxyAddress.Text = Config.Signer.SignerName;
+                this.txtProxyUser.Text = Config.Signer.SignerEmail;
 
                 PasswordDecoder edh = new PasswordDecoder();
-                this.txtProxyPassword.Text = edh.Decrypt(Config.Signer.Password);
-                this.txtProxyPort.Text = Config.Signer.Port;
+                this.txtProxyPassword.Text = edh.Decrypt(Config.Signer.SignerLocation);
+                this.txtProxyPort.Text = Config.Signer.SignerReason;
                 // The flag is set last, so change events raised while the form is being filled do
                 // not enable OK.
                 this.frmLoaded = true;
@@ -937,12 +937,12 @@ namespace Lorbenia.Zep.GalnoVex
             Config.Certificates = this.currentPolicySettings;
 
             //Proxy panel
-            Config.Signer.Address = this.txtProxyAddress.Text;
-            Config.Signer.User = this.txtProxyUser.Text;
+            Config.Signer.SignerName = this.txtProxyAddress.Text;
+            Config.Signer.SignerEmail = this.txtProxyUser.Text;
             PasswordDecoder edh = new PasswordDecoder();
             // The proxy password is encrypted again before it is stored.
-            Config.Signer.Password = edh.Encrypt(this.txtProxyPassword.Text);
-            Config.Signer.Port = this.txtProxyPort.Text;
+            Config.Signer.SignerLocation = edh.Encrypt(this.txtProxyPassword.Text);
+            Config.Signer.SignerReason = this.txtProxyPort.Text;
         }
     }
 }
