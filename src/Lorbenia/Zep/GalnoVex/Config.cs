@@ -185,17 +185,17 @@ namespace Lorbenia.Zep.GalnoVex
                 xmlTextWriter.IndentChar = '\t';
                 xmlTextWriter.Indentation = 1;
                 xmlTextWriter.WriteStartDocument();
-                xmlTextWriter.WriteStartElement("certificateFiles");
+                // Written in the namespace that LoadSettings reads the entries from.
+                xmlTextWriter.WriteStartElement("certificateFiles", loadedCertificateFilesAssemblyVersion);
                 xmlTextWriter.WriteAttributeString("AssemblyVersion", loadedCertificateFilesAssemblyVersion);
 
                 foreach (DictionaryEntry item in Certificates)
                 {
                     CertificateInfo cf = (CertificateInfo)item.Value;
                     xmlTextWriter.WriteStartElement("certificateFile");
-                    // Each certificate's Thumbprint must equal the Url of some entry in
-                    // TsaServers. Otherwise Find returns null, reading Url throws, and the whole
-                    // save rolls back through the catch block.
-                    xmlTextWriter.WriteComment(TsaServers.Find(item1 => item1.Url == cf.Thumbprint).Url);
+                    // The table is keyed by each server's ProxyPort; the comment names that
+                    // server's Url.
+                    xmlTextWriter.WriteComment(TsaServers.Find(item1 => item1.ProxyPort == cf.Thumbprint).Url);
                     xmlTextWriter.WriteElementString("Version", cf.Thumbprint);
                     // Times are stored in UTC with five fractional digits. On load, DateTime.Parse
                     // gives an unspecified kind, and ToLocalTime treats that as UTC, so the value

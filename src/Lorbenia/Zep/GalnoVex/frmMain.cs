@@ -85,9 +85,6 @@ namespace Lorbenia.Zep.GalnoVex
                 btnPrev.Enabled = false;
                 btnNext.Enabled = true;
                 btnReset.Enabled = false;
-                // This enables signing again every time the first page is selected, whatever
-                // frmMain_Shown decided.
-                btnSign.Enabled = true;
             }
 
             // Aláíró kártyán
@@ -1016,9 +1013,8 @@ namespace Lorbenia.Zep.GalnoVex
             frmOptions optionsDialog = new frmOptions();
             if (optionsDialog.ShowDialog() == DialogResult.OK)
             {
-                // After the options are accepted, only the component check runs again. The licence
-                // is not validated a second time.
-                btnSign.Enabled = CheckMobileSigningServices();
+                // After the options are accepted, the licence and component checks run again.
+                btnSign.Enabled = IsLicenseValid() && CheckMobileSigningServices();
             }
         }
 
