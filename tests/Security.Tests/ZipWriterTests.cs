@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using Xunit;
+
+public class ZipWriterTests
+{
+    private static byte[] Text(int repeats)
+    {
+        return Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat("timestamp body; ", repeats)));
+    }
+
+    private static byte[] Extract(ZipWriter zip, ZipWriter.ZipEntry entry)
+    {
+        MemoryStream output = new MemoryStream();
+        Assert.True(zip.ExtractToStream(entry, output));
+        return output.ToArray();
+    }
+
+    [Fact]
+    public void DeflateEntryWrittenInMemoryOpensAgainWithTheSameBytes()
+    {
+        byte[] body = Text(2000);
+        MemoryStream archive = new MemoryStream();
+        using (ZipWriter zip = ZipWriter.Create(archive, string.Empty))
+        {
+            zip.AddStream(ZipWriter.CompressionMethod.Deflate, @"dir\body.txt", new MemoryStream(body), DateTime.Now, null);
+        }
+        byte[] bytes = archive.ToArray();
+        Assert.True(bytes.Length < body.Length);
+
+        ZipWriter reopened = ZipWriter.Open(new MemoryStream(bytes), FileAccess.Read);
+        ZipWriter.ZipEntry entry = Assert.Single(reopened.ReadCentralDirectory());
+        Assert.Equal("dir/body.txt", entry.Name);
+        Assert.Equal(ZipWriter.CompressionMethod.Deflate, entry.Method);
+        Assert.Equal(body, Extract(reopened, entry));
+
+        // Another reader of the format finds the same entry, with a matching checksum.
+        using (ZipArchive other = new ZipArchive(new MemoryStream(bytes), ZipArchiveMode.Read))
+        using (Stream data = other.GetEntry("dir/body.txt").Open())
+        {
+            MemoryStream copy = new MemoryStream();
+            data.CopyTo(copy);
+            Assert.Equal(body, copy.ToArray());
+        }
+    }
+
+    [Fact]
+    public void DataThatDeflateWouldEnlargeIsStored()
+    {
+        byte[] noise = new byte[5000];
+        new Random(7).NextBytes(noise);
+        MemoryStream archive = new MemoryStream();
+        using (ZipWriter zip = ZipWriter.Create(archive, string.Empty))
+        {
+            zip.AddStream(ZipWriter.CompressionMethod.Deflate, "noise.bin", new MemoryStream(noise), DateTime.Now, null);
+        }
+
+        ZipWriter reopened = ZipWriter.Open(new MemoryStream(archive.ToArray()), FileAccess.Read);
+        ZipWriter.ZipEntry entry = Assert.Single(reopened.ReadCentralDirectory());
+        Assert.Equal(ZipWriter.CompressionMethod.Store, entry.Method);
+        Assert.Equal(noise, Extract(reopened, entry));
+    }
+
+    [Fact]
+    public void RemoveEntriesDropsOneEntryOfAnArchiveFileAndKeepsTheOther()
+    {
+        string path = Path.GetTempFileName();
+        try
+        {
+            using (ZipWriter zip = ZipWriter.Create(path, string.Empty))
+            {
+                zip.AddStream(ZipWriter.CompressionMethod.Deflate, "first.txt", new MemoryStream(Text(10)), DateTime.Now, null);
+                zip.AddStream(ZipWriter.CompressionMethod.Deflate, "second.txt", new MemoryStream(Text(20)), DateTime.Now, null);
+            }
+
+            ZipWriter archive = ZipWriter.Open(path, FileAccess.Read);
+            List<ZipWriter.ZipEntry> entries = archive.ReadCentralDirectory();
+            Assert.True(ZipWriter.RemoveEntries(ref archive, entries.Where(e => e.Name == "first.txt").ToList()));
+
+            ZipWriter.ZipEntry kept = Assert.Single(archive.ReadCentralDirectory());
+            Assert.Equal("second.txt", kept.Name);
+            Assert.Equal(Text(20), Extract(archive, kept));
+            archive.Dispose();
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void OpenRefusesBytesThatAreNotAnArchive()
+    {
+        MemoryStream notZip = new MemoryStream(Encoding.ASCII.GetBytes("plain text, long enough to be searched for a directory"));
+        Assert.Throws<InvalidDataException>(() => ZipWriter.Open(notZip, FileAccess.Read));
+    }
+}
