@@ -209,7 +209,8 @@ using System.Windows.Forms;
         /// </summary>
         public void Save()
         {
-            if (access != FileAccess.Read)
+            // A writer already saved has no stream left, and there is nothing more to write.
+            if (access != FileAccess.Read && stream != null)
             {
                 // Write new central directory entry
                 UInt32 iOffsetOfCentralDir = (UInt32)stream.Position;
@@ -316,11 +317,9 @@ using System.Windows.Forms;
             // Si no existe el archivo, éste se compone de los datos comprimidos.
             if (!Directory.Exists(ruta))
             {
-                Stream salida = new FileStream(ruta, FileMode.Create, FileAccess.Write);
-                Boolean resultado = this.ExtractToStream(entrada, salida);
-
-                if (resultado)
-                    salida.Close();
+                Boolean resultado;
+                using (Stream salida = new FileStream(ruta, FileMode.Create, FileAccess.Write))
+                    resultado = this.ExtractToStream(entrada, salida);
 
                 File.SetCreationTime(ruta, entrada.ModifiedTime);
                 File.SetLastWriteTime(ruta, entrada.ModifiedTime);
@@ -342,48 +341,60 @@ using System.Windows.Forms;
             if (!stm.CanWrite)
                 throw new InvalidOperationException("No se puede escribir en el stream.");
 
-            // Asigna los obtejos base.
-            Byte[] firma = new Byte[4];
-            stream.Seek(entrada.HeaderOffset, SeekOrigin.Begin);
-            stream.Read(firma, 0, 4);
+            // Leaves the stream where it was, which is where the next entry is written.
+            Int64 posicion = stream.Position;
+            try
+            {
+                // Asigna los obtejos base.
+                Byte[] firma = new Byte[4];
+                stream.Seek(entrada.HeaderOffset, SeekOrigin.Begin);
+                stream.Read(firma, 0, 4);
 
-            // Comprueba la firma de cabecera local.
-            Int32 valorFirma = BitConverter.ToInt32(firma, 0);
-            if (valorFirma != 0x04034B50)
-                return false;
-
-            // Determina el método de compresión.
-            Stream entradaDatos = null;
-
-            if (entrada.Method == CompressionMethod.Store)
-                entradaDatos = stream;
-            else
-                if (entrada.Method == CompressionMethod.Deflate)
-                    entradaDatos = new DeflateStream(stream, CompressionMode.Decompress, true);
-                else
+                // Comprueba la firma de cabecera local.
+                Int32 valorFirma = BitConverter.ToInt32(firma, 0);
+                if (valorFirma != 0x04034B50)
                     return false;
 
-            // Prepara la lectura del stream.
-            Byte[] buffer = new Byte[16384];
-            this.stream.Seek(entrada.DataOffset, SeekOrigin.Begin);
+                // Determina el método de compresión.
+                Stream entradaDatos = null;
 
-            // Lee del stream.
-            UInt32 uLength = entrada.CompressedSize;
-            while (uLength > 0)
-            {
-                Int32 iSize = entradaDatos.Read(buffer, 0, (Int32)Math.Min(uLength, buffer.Length));
+                if (entrada.Method == CompressionMethod.Store)
+                    entradaDatos = stream;
+                else
+                    if (entrada.Method == CompressionMethod.Deflate)
+                        entradaDatos = new DeflateStream(stream, CompressionMode.Decompress, true);
+                    else
+                        return false;
 
-                // Escribe en el stream destino.
-                stm.Write(buffer, 0, iSize);
-                uLength -= (UInt32)iSize;
+                // Prepara la lectura del stream.
+                Byte[] buffer = new Byte[16384];
+                this.stream.Seek(entrada.DataOffset, SeekOrigin.Begin);
+
+                // Lee del stream.
+                UInt32 uLength = entrada.CompressedSize;
+                while (uLength > 0)
+                {
+                    Int32 iSize = entradaDatos.Read(buffer, 0, (Int32)Math.Min(uLength, buffer.Length));
+                    // The archive ends before the entry does.
+                    if (iSize == 0)
+                        return false;
+
+                    // Escribe en el stream destino.
+                    stm.Write(buffer, 0, iSize);
+                    uLength -= (UInt32)iSize;
+                }
+                stm.Flush();
+
+                // Libera el recurso.
+                if (entrada.Method == CompressionMethod.Deflate)
+                    entradaDatos.Dispose();
+
+                return true;
             }
-            stm.Flush();
-
-            // Libera el recurso.
-            if (entrada.Method == CompressionMethod.Deflate)
-                entradaDatos.Dispose();
-
-            return true;
+            finally
+            {
+                stream.Position = posicion;
+            }
         }
 
         /// <summary>
@@ -416,8 +427,8 @@ using System.Windows.Forms;
                 zip.Save();
                 newZip.Save();
 
-                File.Delete(zip.fileName);
-                File.Move(tempZip, zip.fileName);
+                // Overwritten in one step, so that a failure leaves the original in place.
+                File.Copy(tempZip, zip.fileName, true);
 
                 // Vuelve abrir el archivo.
                 zip = Open(zip.fileName, zip.access);
@@ -448,6 +459,7 @@ using System.Windows.Forms;
         private UInt32 GetDataOffset(UInt32 apuntador)
         {
             Byte[] by = new Byte[2];
+            Int64 posicion = stream.Position;
 
             stream.Seek(apuntador + 26, SeekOrigin.Begin);
             stream.Read(by, 0, 2);
@@ -455,6 +467,7 @@ using System.Windows.Forms;
 
             stream.Read(by, 0, 2);
             UInt16 iExtraLength = BitConverter.ToUInt16(by, 0);
+            stream.Position = posicion;
 
             return (UInt32)(30 + iFileNameLength + iExtraLength + (Int64)apuntador);
         }
@@ -616,7 +629,7 @@ using System.Windows.Forms;
                         for (i = 0; i < iSize; i++)
                             entrada.Crc32 = crcTable[(entrada.Crc32 ^ buffer[i]) & 0xFF] ^ (entrada.Crc32 >> 8);
                     }
-                } while (iSize == buffer.Length);
+                } while (iSize > 0);
 
                 salida.Flush();
 

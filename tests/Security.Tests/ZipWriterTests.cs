@@ -28,6 +28,8 @@ public class ZipWriterTests
         using (ZipWriter zip = ZipWriter.Create(archive, string.Empty))
         {
             zip.AddStream(ZipWriter.CompressionMethod.Deflate, @"dir\body.txt", new MemoryStream(body), DateTime.Now, null);
+            // Saved explicitly as well: leaving the using block must not save a second time.
+            zip.Save();
         }
         byte[] bytes = archive.ToArray();
         Assert.True(bytes.Length < body.Length);
@@ -45,6 +47,48 @@ public class ZipWriterTests
             MemoryStream copy = new MemoryStream();
             data.CopyTo(copy);
             Assert.Equal(body, copy.ToArray());
+        }
+    }
+
+    [Fact]
+    public void EntryReadFromAStreamThatGivesShortReadsIsCopiedWhole()
+    {
+        byte[] body = Text(3000);
+        MemoryStream archive = new MemoryStream();
+        using (ZipWriter zip = ZipWriter.Create(archive, string.Empty))
+        {
+            zip.AddStream(ZipWriter.CompressionMethod.Store, "body.txt", new ShortReadStream(body), DateTime.Now, null);
+        }
+
+        ZipWriter reopened = ZipWriter.Open(new MemoryStream(archive.ToArray()), FileAccess.Read);
+        Assert.Equal(body, Extract(reopened, Assert.Single(reopened.ReadCentralDirectory())));
+    }
+
+    [Fact]
+    public void EntryAddedAfterListingAndExtractingAnArchiveOpenedForWritingKeepsTheOthers()
+    {
+        MemoryStream archive = new MemoryStream();
+        using (ZipWriter zip = ZipWriter.Create(archive, string.Empty))
+        {
+            zip.AddStream(ZipWriter.CompressionMethod.Store, "first.txt", new MemoryStream(Text(10)), DateTime.Now, null);
+            zip.AddStream(ZipWriter.CompressionMethod.Store, "second.txt", new MemoryStream(Text(20)), DateTime.Now, null);
+        }
+
+        byte[] written = archive.ToArray();
+        MemoryStream stream = new MemoryStream();
+        stream.Write(written, 0, written.Length);
+        using (ZipWriter zip = ZipWriter.Open(stream, FileAccess.ReadWrite))
+        {
+            Assert.Equal(Text(10), Extract(zip, zip.ReadCentralDirectory()[0]));
+            zip.AddStream(ZipWriter.CompressionMethod.Deflate, "third.txt", new MemoryStream(Text(30)), DateTime.Now, null);
+        }
+
+        ZipWriter reopened = ZipWriter.Open(new MemoryStream(stream.ToArray()), FileAccess.Read);
+        List<ZipWriter.ZipEntry> entries = reopened.ReadCentralDirectory();
+        Assert.Equal(new[] { "first.txt", "second.txt", "third.txt" }, entries.Select(e => e.Name));
+        for (int i = 0; i < entries.Count; i++)
+        {
+            Assert.Equal(Text(10 * (i + 1)), Extract(reopened, entries[i]));
         }
     }
 
@@ -97,5 +141,18 @@ public class ZipWriterTests
     {
         MemoryStream notZip = new MemoryStream(Encoding.ASCII.GetBytes("plain text, long enough to be searched for a directory"));
         Assert.Throws<InvalidDataException>(() => ZipWriter.Open(notZip, FileAccess.Read));
+    }
+
+    // Hands out at most 1000 bytes a read, as a network or decompression stream may.
+    private sealed class ShortReadStream : MemoryStream
+    {
+        public ShortReadStream(byte[] data) : base(data)
+        {
+        }
+
+        public override int Read(byte[] buffer, int offset, int count)
+        {
+            return base.Read(buffer, offset, Math.Min(count, 1000));
+        }
     }
 }
