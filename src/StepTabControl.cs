@@ -127,6 +127,7 @@ using System.Net.Security;
                 Pen lapiz = new Pen(Color.Gray,2);
                 e.Graphics.DrawLine(lapiz,
                     clientRectangle.X, clientRectangle.Bottom, clientRectangle.Width, clientRectangle.Bottom);
+                lapiz.Dispose();
                 
                 if (this.TabCount <= 0)
                     return;
@@ -201,6 +202,7 @@ using System.Net.Security;
                     e.Graphics.ResetTransform();
                 }
                 brush.Dispose();
+                stringFormat.Dispose();
             }
 
             /// <summary>
@@ -275,7 +277,7 @@ using System.Net.Security;
             private struct NativeHookMessage
             {
                 public IntPtr Hwnd;
-                public uint Timestamp;
+                public UIntPtr Timestamp;
                 public int Code;
                 public override string ToString()
                 {
