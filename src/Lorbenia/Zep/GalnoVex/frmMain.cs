@@ -1010,11 +1010,13 @@ namespace Lorbenia.Zep.GalnoVex
 
         private void btnOptions_Click(object sender, EventArgs e)
         {
-            frmOptions optionsDialog = new frmOptions();
-            if (optionsDialog.ShowDialog() == DialogResult.OK)
+            using (frmOptions optionsDialog = new frmOptions())
             {
-                // After the options are accepted, the licence and component checks run again.
-                btnSign.Enabled = IsLicenseValid() && CheckMobileSigningServices();
+                if (optionsDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // After the options are accepted, the licence and component checks run again.
+                    btnSign.Enabled = IsLicenseValid() && CheckMobileSigningServices();
+                }
             }
         }
 

@@ -520,11 +520,16 @@ namespace Lorbenia.Zep.GalnoVex
 
             if (MessageBox.Show(StringDecryptor.DecodeString(111653963), StringDecryptor.DecodeString(111654302), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                this.cmbSelectTspServer.Items.Remove(this.cmbSelectTspServer.SelectedItem);
+                // Removed by position: another server may have the same Url.
+                this.cmbSelectTspServer.Items.RemoveAt(this.cmbSelectTspServer.SelectedIndex);
 
                 // The policy entry is removed before the server, because the key is read from the
-                // server being removed.
-                this.currentPolicySettings.Remove(this.currentSettings[this.defaultTSPindex].ProxyPort);
+                // server being removed. Servers added with defaults share one entry, which stays
+                // while another server still uses it.
+                if (this.currentSettings.Count(server => server.ProxyPort == this.currentSettings[this.defaultTSPindex].ProxyPort) == 1)
+                {
+                    this.currentPolicySettings.Remove(this.currentSettings[this.defaultTSPindex].ProxyPort);
+                }
 
                 this.currentSettings.Remove(this.currentSettings[this.defaultTSPindex]);
 
@@ -580,12 +585,13 @@ namespace Lorbenia.Zep.GalnoVex
         /// <param name="e">Event Arguments</param>
         private void btnSelectCertificate_Click(object sender, EventArgs e)
         {
-            var querywindow = new CertificateForm(false);
-
-            if (querywindow.ShowDialog() == DialogResult.OK)
+            using (var querywindow = new CertificateForm(false))
             {
-                this.txtCertificateSubject.Text = querywindow.GetSelectedSubject();
-                this.txtCertificateSubject.Tag = querywindow.GetSelectedIssuer() + StringDecryptor.DecodeString(111654727) + querywindow.GetSelectedSerial();
+                if (querywindow.ShowDialog() == DialogResult.OK)
+                {
+                    this.txtCertificateSubject.Text = querywindow.GetSelectedSubject();
+                    this.txtCertificateSubject.Tag = querywindow.GetSelectedIssuer() + StringDecryptor.DecodeString(111654727) + querywindow.GetSelectedSerial();
+                }
             }
         }
 
@@ -596,12 +602,14 @@ namespace Lorbenia.Zep.GalnoVex
         /// <param name="e">Event Arguments</param>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            InputForm query = new InputForm();
-            // Entries are added only when the dialog is confirmed, and duplicates already in the
-            // list are skipped.
-            if (query.ShowDialog() == DialogResult.OK && !this.lbPolicyRequirements.Items.Contains(query.GetEnteredText()))
+            using (InputForm query = new InputForm())
             {
-                this.lbPolicyRequirements.Items.Add(query.GetEnteredText());
+                // Entries are added only when the dialog is confirmed, and duplicates already in
+                // the list are skipped.
+                if (query.ShowDialog() == DialogResult.OK && !this.lbPolicyRequirements.Items.Contains(query.GetEnteredText()))
+                {
+                    this.lbPolicyRequirements.Items.Add(query.GetEnteredText());
+                }
             }
         }
 
@@ -883,8 +891,11 @@ namespace Lorbenia.Zep.GalnoVex
                 };
 
                 // The old key is removed before ProxyPort is changed, because ProxyPort is the
-                // lookup key for this server's entry.
-                this.currentPolicySettings.Remove(this.currentSettings[index].ProxyPort);
+                // lookup key for this server's entry. An entry that another server shares stays.
+                if (this.currentSettings.Count(server => server.ProxyPort == this.currentSettings[index].ProxyPort) == 1)
+                {
+                    this.currentPolicySettings.Remove(this.currentSettings[index].ProxyPort);
+                }
                 this.currentSettings[index].ProxyPort = tsaServersTmpConfig.Thumbprint;
                 this.currentPolicySettings.Add(tsaServersTmpConfig.Thumbprint, tsaServersTmpConfig);
                 return;
@@ -898,6 +909,7 @@ namespace Lorbenia.Zep.GalnoVex
             policySettings.ValidFrom = DateTime.Parse(this.txtValidFrom.Text);
             policySettings.ValidTo = DateTime.Parse(this.txtValidTo.Text);
             policySettings.KeyUsages = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray());
+            policySettings.SerialNumber = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
         }
 
         /// <summary>
