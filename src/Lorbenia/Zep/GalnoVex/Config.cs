@@ -107,13 +107,14 @@ namespace Lorbenia.Zep.GalnoVex
             // so it never copies an empty temporary file over a live config.
             bool configBackedUp = false;
             bool certificateFilesBackedUp = false;
+            XmlTextWriter xmlTextWriter = null;
 
             try
             {
                 error = String.Empty;
 
                 //zapsání do kopie konfiguračních souborů
-                XmlTextWriter xmlTextWriter = new XmlTextWriter(Path.Combine(configDirectory, "app.config.new"), System.Text.Encoding.UTF8);
+                xmlTextWriter = new XmlTextWriter(Path.Combine(configDirectory, "app.config.new"), System.Text.Encoding.UTF8);
                 xmlTextWriter.Formatting = Formatting.Indented;
                 xmlTextWriter.IndentChar = '\t';
                 xmlTextWriter.Indentation = 1;
@@ -234,6 +235,9 @@ namespace Lorbenia.Zep.GalnoVex
                         File.Copy(backup_configFile, Path.Combine(configDirectory, "app.config"), true); 
                     if (certificateFilesBackedUp)
                         File.Copy(backup_certificateFilesFile, Path.Combine(configDirectory, "certificateFiles.config"), true); 
+                    // The writer the exception left open is closed, so that its ".new" file can be
+                    // deleted below.
+                    xmlTextWriter.Close();
                 }
                 catch
                 {
