@@ -71,7 +71,8 @@ internal sealed class SignatureServiceClient
 			bool flag = this.GetTrustAllCertificates();
 			if (flag)
 			{
-				ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate));
+				// Set on this request alone, not process-wide, so other requests keep their own checks.
+				httpWebRequest.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate);
 			}
 			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerName))
 			{
@@ -120,13 +121,6 @@ internal sealed class SignatureServiceClient
 		{
 			this.SetLastError(ex.ToString() + Environment.NewLine + StringDecryptor.DecodeString(111641711) + url);
 			return null;
-		}
-		finally
-		{
-			if (this.GetTrustAllCertificates())
-			{
-				ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate));
-			}
 		}
 	}
 
