@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Lorbenia.Zep.GalnoVex;
 using Xunit;
@@ -12,6 +16,11 @@ public class FormsTests
     private static T Get<T>(object form, string field)
     {
         return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    private static void Set(object form, string field, object value)
+    {
+        form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
     }
 
     private static void Call(object form, string handler, object sender, EventArgs e)
@@ -137,6 +146,71 @@ public class FormsTests
             text.Text = "1.3.6.1";
             Call(input, "OkButton_Click", ok, EventArgs.Empty);
             Assert.Equal("1.3.6.1", input.GetEnteredText());
+        }
+    }
+
+    [Fact]
+    public void DeletingOneOfTwoServersAddedWithDefaultsKeepsThePolicyEntryTheOtherUses()
+    {
+        using (frmOptions options = new frmOptions())
+        using (Timer confirm = new Timer { Interval = 100 })
+        {
+            // The lists that frmOptions_Load takes from Config, which cannot load here.
+            Set(options, "currentSettings", new List<Config.TsaServer>());
+            Set(options, "currentPolicySettings", new Hashtable());
+            confirm.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != options)
+                    {
+                        open.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            confirm.Start();
+            Call(options, "tspServerAdd_Click", null, EventArgs.Empty);
+            Call(options, "tspServerAdd_Click", null, EventArgs.Empty);
+            Call(options, "tspServerDelete_Click", null, EventArgs.Empty);
+
+            Config.TsaServer remaining = Assert.Single(Get<List<Config.TsaServer>>(options, "currentSettings"));
+            Assert.NotNull(Get<Hashtable>(options, "currentPolicySettings")[remaining.ProxyPort]);
+        }
+    }
+
+    [Fact]
+    public void TabClickNotificationReachesTheSelectingHandlerWhichCanCancelIt()
+    {
+        using (Form form = new Form())
+        using (StepTabControl tabs = new StepTabControl { Dock = DockStyle.Fill })
+        {
+            tabs.TabPages.Add("one");
+            tabs.TabPages.Add("two");
+            form.Controls.Add(tabs);
+            form.Show();
+            Application.DoEvents();
+            TabSelectingEventArgs selecting = null;
+            tabs.AddTabSelectingHandler((sender, e) => { selecting = e; e.Cancel = true; });
+            Rectangle tab = tabs.GetTabRect(1);
+            Cursor.Position = tabs.PointToScreen(new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
+
+            // The notification header: hwndFrom, a pointer-sized idFrom, then the code TCN_SELCHANGING.
+            IntPtr header = Marshal.AllocHGlobal(3 * IntPtr.Size);
+            try
+            {
+                Marshal.WriteIntPtr(header, 0, tabs.Handle);
+                Marshal.WriteIntPtr(header, IntPtr.Size, IntPtr.Zero);
+                Marshal.WriteInt32(header, 2 * IntPtr.Size, -552);
+                object[] message = { Message.Create(tabs.Handle, 0x204E, IntPtr.Zero, header) };
+                typeof(StepTabControl).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, message);
+                Assert.Equal(new IntPtr(1), ((Message)message[0]).Result);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(header);
+            }
+            Assert.Same(tabs.TabPages[1], selecting.GetTargetPage());
         }
     }
 }
