@@ -175,7 +175,7 @@ public class FormsTests
             Call(options, "tspServerDelete_Click", null, EventArgs.Empty);
 
             Config.TsaServer remaining = Assert.Single(Get<List<Config.TsaServer>>(options, "currentSettings"));
-            Assert.NotNull(Get<Hashtable>(options, "currentPolicySettings")[remaining.ProxyPort]);
+            Assert.NotNull(Get<Hashtable>(options, "currentPolicySettings")[remaining.TimestampPolicy]);
         }
     }
 

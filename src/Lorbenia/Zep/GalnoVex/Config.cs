@@ -29,7 +29,7 @@ namespace Lorbenia.Zep.GalnoVex
         public static TimestampSettings Timestamp;
 
         public static List<TsaServer> TsaServers;
-        public static Hashtable Certificates;
+        public static Hashtable Policies;
         public static SignerSettings Signer;
 
         //class holding the general settings
@@ -63,30 +63,30 @@ namespace Lorbenia.Zep.GalnoVex
         //class holding a tsa server
         internal sealed class TsaServer
         {
-            public string Url;
+            public string Name;
             public bool IsEnabled;
-            public string Account;
+            public string Url;
             public bool UsesNonce;
-            public string Policy;
+            public string HashMethod;
             internal enum TsaCertLocations { Pfx, CertStore };
             public TsaCertLocations CertLocation;
-            public string Password;
-            public string Token;
-            public string ProxyHost;
-            public string ProxyUser;
-            public string ProxyPassword;
-            public string ProxyPort;
+            public string PfxFilename;
+            public string PfxPassword;
+            public string CertificateIssuer;
+            public string CertificateSerialNumber;
+            public string CertificateSubject;
+            public string TimestampPolicy;
         }
 
-        //class holding a certificate file
+        //class holding the settings of a timestamp policy
         internal sealed class CertificateInfo
         {
-            public string Thumbprint;
-            public string Subject;
+            public string TimestampPolicy;
+            public string TsaServerUrl;
             public DateTime ValidFrom;
             public DateTime ValidTo;
-            public List<string> KeyUsages;
-            public string SerialNumber;
+            public List<string> Requirements;
+            public string HashMethod;
         }
 
         #endregion
@@ -145,22 +145,22 @@ namespace Lorbenia.Zep.GalnoVex
                 foreach (TsaServer tsaServer in TsaServers)
                 {
                     xmlTextWriter.WriteStartElement("tsaServer");
-                        xmlTextWriter.WriteElementString("Name", tsaServer.Url);
+                        xmlTextWriter.WriteElementString("Name", tsaServer.Name);
                         // bool.ToString writes "True" or "False", which Convert.ToBoolean in
                         // GetBoolValue reads back.
                         xmlTextWriter.WriteElementString("VerifyCertificate", tsaServer.IsEnabled.ToString());
-                        xmlTextWriter.WriteElementString("VerifyCertificateThumbprint", tsaServer.Account);
+                        xmlTextWriter.WriteElementString("VerifyCertificateThumbprint", tsaServer.Url);
                         xmlTextWriter.WriteElementString("AuthenticateClientCertificate", tsaServer.UsesNonce.ToString());
-                        xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111651383), tsaServer.Policy);
+                        xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111651383), tsaServer.HashMethod);
                         // The location is written by enum name, which matches the Enum.Parse call
                         // in LoadSettings.
                         xmlTextWriter.WriteElementString("TsaCertLocation", tsaServer.CertLocation.ToString());
-                        xmlTextWriter.WriteElementString("PfxFilename", tsaServer.Password);
-                        xmlTextWriter.WriteElementString("PfxPassword", tsaServer.Token);
-                        xmlTextWriter.WriteElementString("StoreName", tsaServer.ProxyHost);
-                        xmlTextWriter.WriteElementString("HashingAlgorithm", tsaServer.ProxyUser);
-                        xmlTextWriter.WriteElementString("DefaultPolicyOid", tsaServer.ProxyPassword);
-                        xmlTextWriter.WriteElementString("NONCE_SIZE", tsaServer.ProxyPort);
+                        xmlTextWriter.WriteElementString("PfxFilename", tsaServer.PfxFilename);
+                        xmlTextWriter.WriteElementString("PfxPassword", tsaServer.PfxPassword);
+                        xmlTextWriter.WriteElementString("StoreName", tsaServer.CertificateIssuer);
+                        xmlTextWriter.WriteElementString("HashingAlgorithm", tsaServer.CertificateSerialNumber);
+                        xmlTextWriter.WriteElementString("DefaultPolicyOid", tsaServer.CertificateSubject);
+                        xmlTextWriter.WriteElementString("NONCE_SIZE", tsaServer.TimestampPolicy);
                     xmlTextWriter.WriteEndElement(); //tsaServer
                 }
                 xmlTextWriter.WriteEndElement(); //tsaServers
@@ -190,26 +190,26 @@ namespace Lorbenia.Zep.GalnoVex
                 xmlTextWriter.WriteStartElement("certificateFiles", loadedCertificateFilesAssemblyVersion);
                 xmlTextWriter.WriteAttributeString("AssemblyVersion", loadedCertificateFilesAssemblyVersion);
 
-                foreach (DictionaryEntry item in Certificates)
+                foreach (DictionaryEntry item in Policies)
                 {
-                    CertificateInfo cf = (CertificateInfo)item.Value;
+                    CertificateInfo policySettings = (CertificateInfo)item.Value;
                     xmlTextWriter.WriteStartElement("certificateFile");
-                    // The table is keyed by each server's ProxyPort; the comment names that
-                    // server's Url.
-                    xmlTextWriter.WriteComment(TsaServers.Find(item1 => item1.ProxyPort == cf.Thumbprint).Url);
-                    xmlTextWriter.WriteElementString("Version", cf.Thumbprint);
+                    // The table is keyed by each server's timestamp policy; the comment names
+                    // that server.
+                    xmlTextWriter.WriteComment(TsaServers.Find(server => server.TimestampPolicy == policySettings.TimestampPolicy).Name);
+                    xmlTextWriter.WriteElementString("Version", policySettings.TimestampPolicy);
                     // Times are stored in UTC with five fractional digits. On load, DateTime.Parse
                     // gives an unspecified kind, and ToLocalTime treats that as UTC, so the value
                     // converts back to local time.
-                    xmlTextWriter.WriteElementString("DatePublishFromUTC", cf.ValidFrom.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss.fffff"));
-                    xmlTextWriter.WriteElementString("DateNextPublishFromUTC", cf.ValidTo.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss.fffff"));
+                    xmlTextWriter.WriteElementString("DatePublishFromUTC", policySettings.ValidFrom.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss.fffff"));
+                    xmlTextWriter.WriteElementString("DateNextPublishFromUTC", policySettings.ValidTo.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss.fffff"));
                     xmlTextWriter.WriteStartElement("CertificateFilenames");
-                    foreach (string fn in cf.KeyUsages)
+                    foreach (string requirement in policySettings.Requirements)
                     {
-                        xmlTextWriter.WriteElementString("CertificateFilename", fn);
+                        xmlTextWriter.WriteElementString("CertificateFilename", requirement);
                     }
                     xmlTextWriter.WriteEndElement();
-                    xmlTextWriter.WriteElementString("Signature", cf.SerialNumber);
+                    xmlTextWriter.WriteElementString("Signature", policySettings.HashMethod);
                     xmlTextWriter.WriteEndElement();
                 }
                 xmlTextWriter.WriteEndElement();
@@ -315,17 +315,17 @@ namespace Lorbenia.Zep.GalnoVex
                 
                 TsaServer tsaServer = new TsaServer
                 {
-                        Url = GetValue(item, "Name"),
+                        Name = GetValue(item, "Name"),
                         IsEnabled = GetBoolValue(item, "VerifyCertificate"),
-                        Account = GetValue(item, "VerifyCertificateThumbprint"),
+                        Url = GetValue(item, "VerifyCertificateThumbprint"),
                         UsesNonce = GetBoolValue(item, "AuthenticateClientCertificate"),
-                        Policy = GetValue(item, StringDecryptor.DecodeString(111651383)),
-                        Password = GetValue(item, "PfxFilename"),
-                        Token = GetValue(item, "PfxPassword"),
-						ProxyHost = GetValue(item, "StoreName"),
-                        ProxyUser = GetValue(item, "HashingAlgorithm"),
-                        ProxyPassword = GetValue(item, "DefaultPolicyOid"),
-                        ProxyPort = GetValue(item, "NONCE_SIZE")
+                        HashMethod = GetValue(item, StringDecryptor.DecodeString(111651383)),
+                        PfxFilename = GetValue(item, "PfxFilename"),
+                        PfxPassword = GetValue(item, "PfxPassword"),
+						CertificateIssuer = GetValue(item, "StoreName"),
+                        CertificateSerialNumber = GetValue(item, "HashingAlgorithm"),
+                        CertificateSubject = GetValue(item, "DefaultPolicyOid"),
+                        TimestampPolicy = GetValue(item, "NONCE_SIZE")
                 };
                 
                 try
@@ -354,42 +354,42 @@ namespace Lorbenia.Zep.GalnoVex
             {
                 xmlnsMgr = new XmlNamespaceManager(certDoc.NameTable);
                 // The version string is used as the namespace URI. Certificate entries are found
-                // only if their elements are in exactly this namespace; otherwise Certificates
+                // only if their elements are in exactly this namespace; otherwise Policies
                 // stays empty.
                 xmlnsMgr.AddNamespace("myAppSettings", loadedCertificateFilesAssemblyVersion);
                 
                 certSettings = certDoc.SelectNodes("/myAppSettings:certificateFiles/myAppSettings:certificateFile", xmlnsMgr);
 
-                Certificates = new Hashtable();
+                Policies = new Hashtable();
 
                 foreach (XmlNode item in certSettings)
                 {
                     // The key is Version when present, otherwise TsaServerUrl. If both are absent,
                     // InnerText is read from null and the load throws.
                     string key = item.SelectSingleNode("myAppSettings:Version", xmlnsMgr) != null ? item.SelectSingleNode("myAppSettings:Version", xmlnsMgr).InnerText : item.SelectSingleNode("myAppSettings:TsaServerUrl", xmlnsMgr).InnerText;
-                    List<string> filenamesTmp = new List<string>();
+                    List<string> requirements = new List<string>();
 
                     // An entry with no CertificateFilenames gets an empty list, never null, so the
                     // save loop can always iterate it.
                     foreach (XmlNode node in item.SelectNodes("myAppSettings:CertificateFilenames/myAppSettings:CertificateFilename", xmlnsMgr))
                     {
-                        filenamesTmp.Add(node.InnerText);
+                        requirements.Add(node.InnerText);
                     }
                     
                     {
-                        CertificateInfo cerFile = new CertificateInfo
+                        CertificateInfo policySettings = new CertificateInfo
                         {
-                            Thumbprint = key,
-                            Subject = item.SelectSingleNode("myAppSettings:TsaServerUrl", xmlnsMgr) == null ? null : item.SelectSingleNode("myAppSettings:TsaServerUrl", xmlnsMgr).InnerText,
+                            TimestampPolicy = key,
+                            TsaServerUrl = item.SelectSingleNode("myAppSettings:TsaServerUrl", xmlnsMgr) == null ? null : item.SelectSingleNode("myAppSettings:TsaServerUrl", xmlnsMgr).InnerText,
                             ValidFrom = DateTime.Parse(item.SelectSingleNode("myAppSettings:DatePublishFromUTC", xmlnsMgr).InnerText).ToLocalTime(),
                             ValidTo = DateTime.Parse(item.SelectSingleNode("myAppSettings:DateNextPublishFromUTC", xmlnsMgr).InnerText).ToLocalTime(),
-                            KeyUsages = filenamesTmp,
+                            Requirements = requirements,
 
-                            SerialNumber = item.SelectSingleNode("myAppSettings:Signature", xmlnsMgr).InnerText
+                            HashMethod = item.SelectSingleNode("myAppSettings:Signature", xmlnsMgr).InnerText
                         };
                         // Hashtable.Add throws on a duplicate key, so two entries with the same
                         // Version stop the whole load.
-                        Certificates.Add(key, cerFile);
+                        Policies.Add(key, policySettings);
                     }
                 }                    
 

@@ -395,9 +395,9 @@ namespace Lorbenia.Zep.GalnoVex
                         // Uses the first enabled server in list order. If none is enabled, Find
                         // returns null and the next line throws. The outer catch then reports it.
                         Config.TsaServer tsaServer = Config.TsaServers.Find(x => x.IsEnabled);
-                        // The service builds the timestamp request from the server's ProxyPort and
-                        // Policy values. A null result means it could not build one.
-                        byte[] timestampQueryData = (byte[])mobileSignService.InvokeMember(StringDecryptor.DecodeString(111649834), BindingFlags.InvokeMethod, null, mobileSignObj, new object[] { tsaServer.ProxyPort, tsaServer.Policy });
+                        // The service builds the timestamp request from the server's policy and
+                        // hash method. A null result means it could not build one.
+                        byte[] timestampQueryData = (byte[])mobileSignService.InvokeMember(StringDecryptor.DecodeString(111649834), BindingFlags.InvokeMethod, null, mobileSignObj, new object[] { tsaServer.TimestampPolicy, tsaServer.HashMethod });
                         if (timestampQueryData == null)
                         {
                             signedPdfContent += Environment.NewLine;
@@ -408,26 +408,26 @@ namespace Lorbenia.Zep.GalnoVex
                         X509Certificate2Collection certificateCollection = null;
                         byte[] timestampReplyData = null;
                         SignatureServiceClient tsaClient = new SignatureServiceClient(tsaServer.UsesNonce);
-                        // Password holds a path to a certificate file, and Token holds its encoded
-                        // password. PersistKeySet with UserKeySet keeps the imported private key
-                        // in the current user's key store after the process ends.
-                        if (!string.IsNullOrWhiteSpace(tsaServer.Password) && File.Exists(tsaServer.Password))
+                        // PfxPassword holds the certificate file's password encrypted. PersistKeySet
+                        // with UserKeySet keeps the imported private key in the current user's key
+                        // store after the process ends.
+                        if (!string.IsNullOrWhiteSpace(tsaServer.PfxFilename) && File.Exists(tsaServer.PfxFilename))
                         {
-                            byte[] certificateContent = File.ReadAllBytes(tsaServer.Password);
+                            byte[] certificateContent = File.ReadAllBytes(tsaServer.PfxFilename);
                             PasswordDecoder tsaServerCertificatePasswordDecoder = new PasswordDecoder();
                             certificateCollection = new X509Certificate2Collection();
-                            certificateCollection.Import(certificateContent, tsaServerCertificatePasswordDecoder.Decrypt(tsaServer.Token), X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
-                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Account);
+                            certificateCollection.Import(certificateContent, tsaServerCertificatePasswordDecoder.Decrypt(tsaServer.PfxPassword), X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
+                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Url);
                         }
-                        else if (!string.IsNullOrWhiteSpace(tsaServer.ProxyUser))
+                        else if (!string.IsNullOrWhiteSpace(tsaServer.CertificateSerialNumber))
                         {
-                            timestampReplyData = tsaClient.PostWithCertificateFromStore(timestampQueryData, tsaServer.ProxyHost, tsaServer.ProxyUser, tsaServer.Account);
+                            timestampReplyData = tsaClient.PostWithCertificateFromStore(timestampQueryData, tsaServer.CertificateIssuer, tsaServer.CertificateSerialNumber, tsaServer.Url);
                         }
                         else
                         {
                             // This branch posts with a null collection, so the request goes
                             // without a client certificate.
-                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Account);
+                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Url);
                         }
 
                         if (timestampReplyData == null)
@@ -633,7 +633,7 @@ namespace Lorbenia.Zep.GalnoVex
                         byte[] timestampQueryData = (byte[])newMobileSignService.InvokeMember(StringDecryptor.DecodeString(111649834),
                                                                                               BindingFlags.InvokeMethod, null,
                                                                                               newMobileSignObj,
-                                                                                              new object[] { tsaServer.ProxyPort, tsaServer.Policy });
+                                                                                              new object[] { tsaServer.TimestampPolicy, tsaServer.HashMethod });
                         if (timestampQueryData == null)
                         {
                             signedPdfContent += Environment.NewLine;
@@ -646,21 +646,21 @@ namespace Lorbenia.Zep.GalnoVex
 
                         SignatureServiceClient tsaClient = new SignatureServiceClient(tsaServer.UsesNonce);
 
-                        if (!string.IsNullOrWhiteSpace(tsaServer.Password) && File.Exists(tsaServer.Password))
+                        if (!string.IsNullOrWhiteSpace(tsaServer.PfxFilename) && File.Exists(tsaServer.PfxFilename))
                         {
-                            byte[] certificateContent = File.ReadAllBytes(tsaServer.Password);
+                            byte[] certificateContent = File.ReadAllBytes(tsaServer.PfxFilename);
                             PasswordDecoder tsaServerCertificatePasswordDecoder = new PasswordDecoder();
                             certificateCollection = new X509Certificate2Collection();
-                            certificateCollection.Import(certificateContent, tsaServerCertificatePasswordDecoder.Decrypt(tsaServer.Token), X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
-                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Account);
+                            certificateCollection.Import(certificateContent, tsaServerCertificatePasswordDecoder.Decrypt(tsaServer.PfxPassword), X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
+                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Url);
                         }
-                        else if (!string.IsNullOrWhiteSpace(tsaServer.ProxyUser))
+                        else if (!string.IsNullOrWhiteSpace(tsaServer.CertificateSerialNumber))
                         {
-                            timestampReplyData = tsaClient.PostWithCertificateFromStore(timestampQueryData, tsaServer.ProxyHost, tsaServer.ProxyUser, tsaServer.Account);
+                            timestampReplyData = tsaClient.PostWithCertificateFromStore(timestampQueryData, tsaServer.CertificateIssuer, tsaServer.CertificateSerialNumber, tsaServer.Url);
                         }
                         else
                         {
-                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Account);
+                            timestampReplyData = tsaClient.PostWithCertificates(timestampQueryData, certificateCollection, tsaServer.Url);
                         }
 
                         if (timestampReplyData == null)

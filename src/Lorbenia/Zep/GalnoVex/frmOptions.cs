@@ -48,12 +48,12 @@ namespace Lorbenia.Zep.GalnoVex
                 // OK. The server objects themselves are the same instances as in
                 // Config.TsaServers, so field edits reach them directly.
                 this.currentSettings = new List<Config.TsaServer>(Config.TsaServers);
-                // This is the same table object as Config.Certificates, not a copy. Edits made
+                // This is the same table object as Config.Policies, not a copy. Edits made
                 // here stay in place until Cancel or a failed save reloads the settings.
-                this.currentPolicySettings = Config.Certificates;
+                this.currentPolicySettings = Config.Policies;
                 for (int i = 0; i < this.currentSettings.Count; i++)
                 {
-                    this.cmbSelectTspServer.Items.Add(this.currentSettings[i].Url);
+                    this.cmbSelectTspServer.Items.Add(this.currentSettings[i].Name);
                     // When several servers are enabled, the last one wins. When none is enabled,
                     // the index stays at -1 and nothing is selected.
                     if (this.currentSettings[i].IsEnabled)
@@ -373,21 +373,21 @@ namespace Lorbenia.Zep.GalnoVex
                     Config.TsaServer TSPservers = this.currentSettings[this.cmbSelectTspServer.SelectedIndex];
 
                     //TSP selection data
-                    this.txtTsaAccount.Text = TSPservers.Account;
-                    this.SetHashMethod(this.cmbTspCertHashMethod, TSPservers.Policy);
+                    this.txtTsaAccount.Text = TSPservers.Url;
+                    this.SetHashMethod(this.cmbTspCertHashMethod, TSPservers.HashMethod);
                     this.chkUsesNonce.Checked = TSPservers.UsesNonce;
-                    this.txtTsaCertPath.Text = TSPservers.Password;
+                    this.txtTsaCertPath.Text = TSPservers.PfxFilename;
 
                     PasswordDecoder edh = new PasswordDecoder();
                     // The password is stored encrypted and is shown here decrypted. It is
                     // encrypted again when the form is saved back.
-                    this.txtTsaCertPassword.Text = edh.Decrypt(TSPservers.Token);
+                    this.txtTsaCertPassword.Text = edh.Decrypt(TSPservers.PfxPassword);
 
-                    this.txtCertificateSubject.Text = TSPservers.ProxyPassword;
+                    this.txtCertificateSubject.Text = TSPservers.CertificateSubject;
                     // The Tag carries two values joined by the decoded separator, and
                     // WireCurrentTspServerForm splits them again. Both parts must be present even
                     // when they are empty.
-                    this.txtCertificateSubject.Tag = TSPservers.ProxyHost + StringDecryptor.DecodeString(111654727) + TSPservers.ProxyUser;
+                    this.txtCertificateSubject.Tag = TSPservers.CertificateIssuer + StringDecryptor.DecodeString(111654727) + TSPservers.CertificateSerialNumber;
 
                     if (TSPservers.CertLocation == Config.TsaServer.TsaCertLocations.Pfx)
                     {
@@ -398,18 +398,17 @@ namespace Lorbenia.Zep.GalnoVex
                         this.rbCertificateStore.Checked = true;
                     }
 
-                    this.txtTimestampPolicy.Text = TSPservers.ProxyPort;
+                    this.txtTimestampPolicy.Text = TSPservers.TimestampPolicy;
 
-                    // The policy table is keyed by the server's ProxyPort, which is also shown as
-                    // the timestamp policy text. A missing key gives null here, and the next line
-                    // throws into the catch below.
-                    Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[TSPservers.ProxyPort];
+                    // The policy table is keyed by the server's timestamp policy. A missing key gives
+                    // null here, and the next line throws into the catch below.
+                    Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[TSPservers.TimestampPolicy];
 
                     this.txtValidFrom.Text = policySettings.ValidFrom.ToString();
                     this.txtValidTo.Text = policySettings.ValidTo.ToString();
 
                     this.lbPolicyRequirements.Items.Clear();
-                    this.lbPolicyRequirements.Items.AddRange(policySettings.KeyUsages.ToArray());
+                    this.lbPolicyRequirements.Items.AddRange(policySettings.Requirements.ToArray());
 
                     // This index is kept as "the server whose data is on screen". Leave, Delete
                     // and the next switch all depend on it.
@@ -463,41 +462,41 @@ namespace Lorbenia.Zep.GalnoVex
         /// <param name="e">Event Arguments</param>
         private void tspServerAdd_Click(object sender, EventArgs e)
         {
-            // The new server gets defaults, and its ProxyPort doubles as the key of its policy
+            // The new server gets defaults, and its timestamp policy is the key of its policy
             // entry, which is created below.
             this.currentSettings.Add(new Config.TsaServer()
             {
-                Url = StringDecryptor.DecodeString(111654750),
-                Account = StringDecryptor.DecodeString(111654758),
-                Policy = this.GetHashMethod(string.Empty),
+                Name = StringDecryptor.DecodeString(111654750),
+                Url = StringDecryptor.DecodeString(111654758),
+                HashMethod = this.GetHashMethod(string.Empty),
                 UsesNonce = false,
                 CertLocation = Config.TsaServer.TsaCertLocations.Pfx,
-                Password = string.Empty,
-                Token = string.Empty,
-                ProxyHost = string.Empty,
-                ProxyUser = string.Empty,
-                ProxyPassword = string.Empty,
-                ProxyPort = StringDecryptor.DecodeString(111654775),
+                PfxFilename = string.Empty,
+                PfxPassword = string.Empty,
+                CertificateIssuer = string.Empty,
+                CertificateSerialNumber = string.Empty,
+                CertificateSubject = string.Empty,
+                TimestampPolicy = StringDecryptor.DecodeString(111654775),
             });
 
             var newtsp = new Config.CertificateInfo
             {
-                Thumbprint = this.currentSettings.Last().ProxyPort,
-                Subject = null,
+                TimestampPolicy = this.currentSettings.Last().TimestampPolicy,
+                TsaServerUrl = null,
                 ValidFrom = DateTime.MinValue,
                 ValidTo = DateTime.MaxValue,
-                KeyUsages = new List<string> { StringDecryptor.DecodeString(111654411), StringDecryptor.DecodeString(111654060), StringDecryptor.DecodeString(111654467), StringDecryptor.DecodeString(111654107), StringDecryptor.DecodeString(111654891), StringDecryptor.DecodeString(111653891) },
-                SerialNumber = this.GetHashMethod(string.Empty)
+                Requirements = new List<string> { StringDecryptor.DecodeString(111654411), StringDecryptor.DecodeString(111654060), StringDecryptor.DecodeString(111654467), StringDecryptor.DecodeString(111654107), StringDecryptor.DecodeString(111654891), StringDecryptor.DecodeString(111653891) },
+                HashMethod = this.GetHashMethod(string.Empty)
             };
 
             // The default key is the same for every added server. A second add reuses the first
             // entry instead of throwing on a duplicate key.
-            if (!this.currentPolicySettings.ContainsKey(newtsp.Thumbprint))
+            if (!this.currentPolicySettings.ContainsKey(newtsp.TimestampPolicy))
             {
-                this.currentPolicySettings.Add(newtsp.Thumbprint, newtsp);
+                this.currentPolicySettings.Add(newtsp.TimestampPolicy, newtsp);
             }
 
-            this.cmbSelectTspServer.Items.Add(this.currentSettings.Last().Url);
+            this.cmbSelectTspServer.Items.Add(this.currentSettings.Last().Name);
             this.btnOptionsOK.Enabled = true;
 
             // Selecting the new item raises SelectedIndexChanged, which saves the previous server
@@ -520,15 +519,15 @@ namespace Lorbenia.Zep.GalnoVex
 
             if (MessageBox.Show(StringDecryptor.DecodeString(111653963), StringDecryptor.DecodeString(111654302), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                // Removed by position: another server may have the same Url.
+                // Removed by position: another server may have the same name.
                 this.cmbSelectTspServer.Items.RemoveAt(this.cmbSelectTspServer.SelectedIndex);
 
                 // The policy entry is removed before the server, because the key is read from the
                 // server being removed. Servers added with defaults share one entry, which stays
                 // while another server still uses it.
-                if (this.currentSettings.Count(server => server.ProxyPort == this.currentSettings[this.defaultTSPindex].ProxyPort) == 1)
+                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[this.defaultTSPindex].TimestampPolicy) == 1)
                 {
-                    this.currentPolicySettings.Remove(this.currentSettings[this.defaultTSPindex].ProxyPort);
+                    this.currentPolicySettings.Remove(this.currentSettings[this.defaultTSPindex].TimestampPolicy);
                 }
 
                 this.currentSettings.Remove(this.currentSettings[this.defaultTSPindex]);
@@ -556,11 +555,11 @@ namespace Lorbenia.Zep.GalnoVex
         /// <param name="e">Event Arguments</param>
         private void cmbSelectTspServer_Leave(object sender, EventArgs e)
         {
-            // Typing in the combo box only changes its text. The text becomes the server's Url,
+            // Typing in the combo box only changes its text. The text becomes the server's name,
             // and its list item, when focus leaves or the list drops down.
             if (this.defaultTSPindex != -1)
             {
-                this.currentSettings[this.defaultTSPindex].Url = this.cmbSelectTspServer.Text;
+                this.currentSettings[this.defaultTSPindex].Name = this.cmbSelectTspServer.Text;
                 this.cmbSelectTspServer.Items[this.defaultTSPindex] = this.cmbSelectTspServer.Text;
                 // Replacing the item can reset the selection, so the selection is restored to the
                 // same server.
@@ -847,10 +846,10 @@ namespace Lorbenia.Zep.GalnoVex
                 return;
             }
 
-            this.currentSettings[index].Url = this.cmbSelectTspServer.Items[index].ToString();
-            this.currentSettings[index].Account = this.txtTsaAccount.Text;
+            this.currentSettings[index].Name = this.cmbSelectTspServer.Items[index].ToString();
+            this.currentSettings[index].Url = this.txtTsaAccount.Text;
             // SelectedItem must not be null here. With nothing selected, ToString throws.
-            this.currentSettings[index].Policy = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
+            this.currentSettings[index].HashMethod = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
             this.currentSettings[index].UsesNonce = this.chkUsesNonce.Checked;
             if (this.rbCertificateFile.Checked)
             {
@@ -861,55 +860,55 @@ namespace Lorbenia.Zep.GalnoVex
                 this.currentSettings[index].CertLocation = Config.TsaServer.TsaCertLocations.CertStore;
             }
 
-            this.currentSettings[index].Password = this.txtTsaCertPath.Text;
-            this.currentSettings[index].ProxyPassword = this.txtCertificateSubject.Text;
+            this.currentSettings[index].PfxFilename = this.txtTsaCertPath.Text;
+            this.currentSettings[index].CertificateSubject = this.txtCertificateSubject.Text;
 
             // The Tag holds two parts joined by a separator when a server is shown or a
             // certificate is picked, and this split needs both parts, so parts [0] and [1] must
-            // exist. The first goes to ProxyHost and the second to ProxyUser.
+            // exist. The first is the issuer and the second the serial number.
             string[] certPathparts = ((string)this.txtCertificateSubject.Tag).Split(new char[] { '♦' });
-            this.currentSettings[index].ProxyHost = certPathparts[0];
-            this.currentSettings[index].ProxyUser = certPathparts[1];
+            this.currentSettings[index].CertificateIssuer = certPathparts[0];
+            this.currentSettings[index].CertificateSerialNumber = certPathparts[1];
 
             PasswordDecoder edh = new PasswordDecoder();
-            this.currentSettings[index].Token = edh.Encrypt(this.txtTsaCertPassword.Text);
+            this.currentSettings[index].PfxPassword = edh.Encrypt(this.txtTsaCertPassword.Text);
 
             // When the policy text changed to a key not yet in the table, the entry is moved under
-            // the new key. It keeps the old Subject and takes the dates, key usages and hash
+            // the new key. It keeps the old TsaServerUrl and takes the dates, requirements and hash
             // method from the form. If the new key already exists, the existing entry under the
             // old key is updated instead, in the block below.
-            if (this.currentSettings[index].ProxyPort != this.txtTimestampPolicy.Text && !this.currentPolicySettings.ContainsKey(this.txtTimestampPolicy.Text))
+            if (this.currentSettings[index].TimestampPolicy != this.txtTimestampPolicy.Text && !this.currentPolicySettings.ContainsKey(this.txtTimestampPolicy.Text))
             {
                 Config.CertificateInfo tsaServersTmpConfig = new Config.CertificateInfo()
                 {
-                    Thumbprint = this.txtTimestampPolicy.Text,
-                    Subject = ((Config.CertificateInfo)this.currentPolicySettings[this.currentSettings[index].ProxyPort]).Subject,
+                    TimestampPolicy = this.txtTimestampPolicy.Text,
+                    TsaServerUrl = ((Config.CertificateInfo)this.currentPolicySettings[this.currentSettings[index].TimestampPolicy]).TsaServerUrl,
                     ValidFrom = DateTime.Parse(this.txtValidFrom.Text),
                     ValidTo = DateTime.Parse(this.txtValidTo.Text),
-                    KeyUsages = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray()),
-                    SerialNumber = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString())
+                    Requirements = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray()),
+                    HashMethod = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString())
                 };
 
-                // The old key is removed before ProxyPort is changed, because ProxyPort is the
+                // The old key is removed before TimestampPolicy is changed, because it is the
                 // lookup key for this server's entry. An entry that another server shares stays.
-                if (this.currentSettings.Count(server => server.ProxyPort == this.currentSettings[index].ProxyPort) == 1)
+                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[index].TimestampPolicy) == 1)
                 {
-                    this.currentPolicySettings.Remove(this.currentSettings[index].ProxyPort);
+                    this.currentPolicySettings.Remove(this.currentSettings[index].TimestampPolicy);
                 }
-                this.currentSettings[index].ProxyPort = tsaServersTmpConfig.Thumbprint;
-                this.currentPolicySettings.Add(tsaServersTmpConfig.Thumbprint, tsaServersTmpConfig);
+                this.currentSettings[index].TimestampPolicy = tsaServersTmpConfig.TimestampPolicy;
+                this.currentPolicySettings.Add(tsaServersTmpConfig.TimestampPolicy, tsaServersTmpConfig);
                 return;
             }
 
-            // The entry must exist under ProxyPort. The cast yields null for a missing key, and
+            // The entry must exist under TimestampPolicy. The cast yields null for a missing key, and
             // the assignments that follow would then throw.
-            Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[this.currentSettings[index].ProxyPort];
+            Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[this.currentSettings[index].TimestampPolicy];
             // DateTime.Parse throws on text that does not parse. The date validators only flag
             // such text and do not stop this call.
             policySettings.ValidFrom = DateTime.Parse(this.txtValidFrom.Text);
             policySettings.ValidTo = DateTime.Parse(this.txtValidTo.Text);
-            policySettings.KeyUsages = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray());
-            policySettings.SerialNumber = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
+            policySettings.Requirements = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray());
+            policySettings.HashMethod = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
         }
 
         /// <summary>
@@ -946,7 +945,7 @@ namespace Lorbenia.Zep.GalnoVex
                 Config.TsaServers[i].IsEnabled = i == this.cmbSelectTspServer.SelectedIndex;
             }
 
-            Config.Certificates = this.currentPolicySettings;
+            Config.Policies = this.currentPolicySettings;
 
             //Proxy panel
             Config.Signer.SignerName = this.txtProxyAddress.Text;
