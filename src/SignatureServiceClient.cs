@@ -74,19 +74,19 @@ internal sealed class SignatureServiceClient
 				// Set on this request alone, not process-wide, so other requests keep their own checks.
 				httpWebRequest.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate);
 			}
-			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerName))
+			if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Proxy.Address))
 			{
-				WebProxy webProxy = new WebProxy(Lorbenia.Zep.GalnoVex.Config.Signer.SignerName, true);
-				if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail))
+				WebProxy webProxy = new WebProxy(Lorbenia.Zep.GalnoVex.Config.Proxy.Address, true);
+				if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Proxy.User))
 				{
-					string proxyPassword = new PasswordDecoder().Decrypt(Lorbenia.Zep.GalnoVex.Config.Signer.SignerLocation);
-					if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Signer.SignerReason))
+					string proxyPassword = new PasswordDecoder().Decrypt(Lorbenia.Zep.GalnoVex.Config.Proxy.Password);
+					if (!string.IsNullOrWhiteSpace(Lorbenia.Zep.GalnoVex.Config.Proxy.Port))
 					{
-						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail, proxyPassword, Lorbenia.Zep.GalnoVex.Config.Signer.SignerReason);
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Proxy.User, proxyPassword, Lorbenia.Zep.GalnoVex.Config.Proxy.Port);
 					}
 					else
 					{
-						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Signer.SignerEmail, proxyPassword);
+						webProxy.Credentials = new NetworkCredential(Lorbenia.Zep.GalnoVex.Config.Proxy.User, proxyPassword);
 					}
 				}
 				else

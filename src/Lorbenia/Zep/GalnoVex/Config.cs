@@ -30,13 +30,13 @@ namespace Lorbenia.Zep.GalnoVex
 
         public static List<TsaServer> TsaServers;
         public static Hashtable Policies;
-        public static SignerSettings Signer;
+        public static SignerSettings Proxy;
 
         //class holding the general settings
         internal sealed class GeneralSettings
         {
             public SigningMode Mode;
-            public string Title;
+            public string HashMethod;
             public string Organization;
             public string Department;
             public string City;
@@ -51,13 +51,13 @@ namespace Lorbenia.Zep.GalnoVex
             public int Timeout;
         }
 
-        //class holding the signer settings
+        //class holding the proxy settings, stored in the signer section
         internal sealed class SignerSettings
         {
-            public string SignerName;
-            public string SignerEmail;
-            public string SignerLocation;
-            public string SignerReason;
+            public string Address;
+            public string User;
+            public string Password;
+            public string Port;
         }
 
         //class holding a tsa server
@@ -125,7 +125,7 @@ namespace Lorbenia.Zep.GalnoVex
                     // SigningMode is written by name, which matches the Enum.TryParse call in
                     // LoadSettings.
                     xmlTextWriter.WriteElementString("SigningLevel", General.Mode.ToString());
-                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111651383), General.Title);
+                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111651383), General.HashMethod);
                     xmlTextWriter.WriteElementString("ProxyIp", General.Organization);
                     xmlTextWriter.WriteElementString("ProxyPort", General.Department);
                     xmlTextWriter.WriteElementString("ProxyLogin", General.City);
@@ -166,10 +166,10 @@ namespace Lorbenia.Zep.GalnoVex
                 xmlTextWriter.WriteEndElement(); //tsaServers
 
                 xmlTextWriter.WriteStartElement(StringDecryptor.DecodeString(111651071));
-                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650827), Signer.SignerName);
-                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650817), Signer.SignerEmail);
-                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650838), Signer.SignerLocation);
-                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650855), Signer.SignerReason);
+                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650827), Proxy.Address);
+                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650817), Proxy.User);
+                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650838), Proxy.Password);
+                    xmlTextWriter.WriteElementString(StringDecryptor.DecodeString(111650855), Proxy.Port);
                 xmlTextWriter.WriteEndElement(); //signer
 
                 xmlTextWriter.WriteEndElement(); //configuration            
@@ -289,7 +289,7 @@ namespace Lorbenia.Zep.GalnoVex
             XmlNode sectionSettings = xmlDoc.SelectSingleNode("/configuration/appSettings");
                 General = new GeneralSettings
                 {
-                    Title = GetValue(sectionSettings, StringDecryptor.DecodeString(111651383)),
+                    HashMethod = GetValue(sectionSettings, StringDecryptor.DecodeString(111651383)),
                     Organization = GetValue(sectionSettings, "ProxyIp"),
                     Department = GetValue(sectionSettings, "ProxyPort"),
                     City = GetValue(sectionSettings, "ProxyLogin"),
@@ -393,15 +393,15 @@ namespace Lorbenia.Zep.GalnoVex
                     }
                 }                    
 
-                // The signer section is read from app.config (xmlDoc), not from the certificate
+                // The proxy settings are read from app.config (xmlDoc), not from the certificate
                 // file, even though it comes after the certificate parsing.
                 XmlNode nodeSettings = xmlDoc.SelectSingleNode(StringDecryptor.DecodeString(111652789));
-                Signer = new SignerSettings
+                Proxy = new SignerSettings
                 {
-                    SignerName = GetValue(nodeSettings, StringDecryptor.DecodeString(111650827)),
-                    SignerEmail = GetValue(nodeSettings, StringDecryptor.DecodeString(111650817)),
-                    SignerLocation = GetValue(nodeSettings, StringDecryptor.DecodeString(111650838)),
-                    SignerReason = GetValue(nodeSettings, StringDecryptor.DecodeString(111650855))
+                    Address = GetValue(nodeSettings, StringDecryptor.DecodeString(111650827)),
+                    User = GetValue(nodeSettings, StringDecryptor.DecodeString(111650817)),
+                    Password = GetValue(nodeSettings, StringDecryptor.DecodeString(111650838)),
+                    Port = GetValue(nodeSettings, StringDecryptor.DecodeString(111650855))
 				};
 
                 return true;

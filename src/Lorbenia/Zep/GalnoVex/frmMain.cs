@@ -336,7 +336,7 @@ namespace Lorbenia.Zep.GalnoVex
                 if (Config.General.Mode == Config.SigningMode.OldMobileSign)
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.Title, 
+                                               Config.General.HashMethod, 
                                                Config.General.Organization, 
                                                Config.General.Department, 
                                                Config.General.City, 
@@ -345,7 +345,7 @@ namespace Lorbenia.Zep.GalnoVex
                 else
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.Title, 
+                                               Config.General.HashMethod, 
                                                Config.General.Organization };
                 }
 
@@ -577,7 +577,7 @@ namespace Lorbenia.Zep.GalnoVex
                 if (Config.General.Mode == Config.SigningMode.OldMobileSign)
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.Title, 
+                                               Config.General.HashMethod, 
                                                Config.General.Organization, 
                                                Config.General.Department, 
                                                Config.General.City, 
@@ -586,7 +586,7 @@ namespace Lorbenia.Zep.GalnoVex
                 else
                 {
                     arguments = new object[] { StringDecryptor.DecodeString(111649945) + DateTime.Now.ToString(StringDecryptor.DecodeString(111649961)), 
-                                               Config.General.Title, 
+                                               Config.General.HashMethod, 
                                                Config.General.Organization };
                 }
 

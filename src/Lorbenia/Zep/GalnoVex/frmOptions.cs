@@ -34,7 +34,7 @@ namespace Lorbenia.Zep.GalnoVex
                 //General panel
                 this.SetSigningMode(Config.General.Mode);
                 this.txtOrganization.Text = Config.General.Organization;
-                this.SetHashMethod(this.cmbSignatureHash, Config.General.Title);
+                this.SetHashMethod(this.cmbSignatureHash, Config.General.HashMethod);
                 this.txtCountry.Text = Config.General.Country;
                 this.txtCity.Text = Config.General.City;
                 this.txtDepartment.Text = Config.General.Department;
@@ -67,12 +67,12 @@ namespace Lorbenia.Zep.GalnoVex
                 this.cmbSelectTspServer.SelectedIndex = this.defaultTSPindex;
 
                 //Proxy panel
-                this.txtProxyAddress.Text = Config.Signer.SignerName;
-                this.txtProxyUser.Text = Config.Signer.SignerEmail;
+                this.txtProxyAddress.Text = Config.Proxy.Address;
+                this.txtProxyUser.Text = Config.Proxy.User;
 
                 PasswordDecoder edh = new PasswordDecoder();
-                this.txtProxyPassword.Text = edh.Decrypt(Config.Signer.SignerLocation);
-                this.txtProxyPort.Text = Config.Signer.SignerReason;
+                this.txtProxyPassword.Text = edh.Decrypt(Config.Proxy.Password);
+                this.txtProxyPort.Text = Config.Proxy.Port;
                 // The flag is set last, so change events raised while the form is being filled do
                 // not enable OK.
                 this.frmLoaded = true;
@@ -920,7 +920,7 @@ namespace Lorbenia.Zep.GalnoVex
             Config.General = new Config.GeneralSettings()
             {
                 Mode = this.GetSigningMode(),
-                Title = this.GetHashMethod(this.cmbSignatureHash.SelectedItem.ToString()),
+                HashMethod = this.GetHashMethod(this.cmbSignatureHash.SelectedItem.ToString()),
                 Organization = this.txtOrganization.Text,
                 Department = this.txtDepartment.Text,
                 City = this.txtCity.Text,
@@ -948,12 +948,12 @@ namespace Lorbenia.Zep.GalnoVex
             Config.Policies = this.currentPolicySettings;
 
             //Proxy panel
-            Config.Signer.SignerName = this.txtProxyAddress.Text;
-            Config.Signer.SignerEmail = this.txtProxyUser.Text;
+            Config.Proxy.Address = this.txtProxyAddress.Text;
+            Config.Proxy.User = this.txtProxyUser.Text;
             PasswordDecoder edh = new PasswordDecoder();
             // The proxy password is encrypted again before it is stored.
-            Config.Signer.SignerLocation = edh.Encrypt(this.txtProxyPassword.Text);
-            Config.Signer.SignerReason = this.txtProxyPort.Text;
+            Config.Proxy.Password = edh.Encrypt(this.txtProxyPassword.Text);
+            Config.Proxy.Port = this.txtProxyPort.Text;
         }
     }
 }
