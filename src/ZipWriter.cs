@@ -156,9 +156,9 @@ using System.Windows.Forms;
             if (access == FileAccess.Read)
                 throw new InvalidOperationException("Escritura no soportada con esta operación (falta ReadWrite o Write al abrir el archivo).");
 
-            FileStream aa = new FileStream(file, FileMode.Open, FileAccess.Read);
-            this.AddStream(compression, filename, aa, File.GetLastWriteTime(file), comment);
-            aa.Close();
+            FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
+            this.AddStream(compression, filename, fileStream, File.GetLastWriteTime(file), comment);
+            fileStream.Close();
         }
 
         /// <summary>
@@ -182,12 +182,12 @@ using System.Windows.Forms;
                 Method = compression,
                 UseUtf8 = UseUtf8Names,
                 Name = strFilename,
-                CompressedSize = (UInt32)0,
-                UncompressedSize = (UInt32)0,
+                UncompressedSize = 0,
+                CompressedSize = 0,
                 HeaderOffset = (UInt32)stream.Position,
-                DataOffset = (UInt32)0,
-                LocalHeaderSize = (UInt32)0,
-                Crc32 = (UInt32)0,
+                DataOffset = 0,
+                LocalHeaderSize = 0,
+                Crc32 = 0,
                 ModifiedTime = modified,
                 Comment = comment == null ? String.Empty : comment,
             };
@@ -258,7 +258,7 @@ using System.Windows.Forms;
                     break;
 
                 // Gets the entry.
-                Boolean unicode = (BitConverter.ToUInt16(centralDirectory, iBase + 8) & (UInt16)0x800) != 0;
+                Boolean unicode = (BitConverter.ToUInt16(centralDirectory, iBase + 8) & 0x800) != 0;
                 UInt16 iMethod = BitConverter.ToUInt16(centralDirectory, iBase + 10);
                 UInt32 iSavedTime = BitConverter.ToUInt32(centralDirectory, iBase + 12);
                 UInt32 iCRC32 = BitConverter.ToUInt32(centralDirectory, iBase + 16);
@@ -275,10 +275,10 @@ using System.Windows.Forms;
                 ZipEntry ze = new ZipEntry
                 {
                     Method = (CompressionMethod)iMethod,
-                    Name = encoder.GetString(centralDirectory, iBase + 46, (Int32)iFilenameLength),
+                    Name = encoder.GetString(centralDirectory, iBase + 46, iFilenameLength),
                     DataOffset = GetDataOffset(iOffsetLocalHeader),
-                    CompressedSize = iOriginalSize,
-                    UncompressedSize = iCompressedSize,
+                    UncompressedSize = iOriginalSize,
+                    CompressedSize = iCompressedSize,
                     HeaderOffset = iOffsetLocalHeader,
                     LocalHeaderSize = iFileSize,
                     Crc32 = iCRC32,
@@ -287,7 +287,7 @@ using System.Windows.Forms;
                 };
 
                 if (iCommentLength > 0)
-                    ze.Comment = encoder.GetString(centralDirectory, iBase + 46 + iFilenameLength + iExtraLength, (Int32)iCommentLength);
+                    ze.Comment = encoder.GetString(centralDirectory, iBase + 46 + iFilenameLength + iExtraLength, iCommentLength);
 
                 // Añade la referencia del archivo a la lista.
                 lstZipEntries.Add(ze);
@@ -371,7 +371,7 @@ using System.Windows.Forms;
                 this.stream.Seek(entrada.DataOffset, SeekOrigin.Begin);
 
                 // Lee del stream.
-                UInt32 uLength = entrada.CompressedSize;
+                UInt32 uLength = entrada.UncompressedSize;
                 while (uLength > 0)
                 {
                     Int32 iSize = entradaDatos.Read(buffer, 0, (Int32)Math.Min(uLength, buffer.Length));
@@ -419,10 +419,10 @@ using System.Windows.Forms;
             try
             {
                 ZipWriter newZip = ZipWriter.Create(tempZip, "");
-                foreach (ZipEntry lm in allEntries)
+                foreach (ZipEntry entry in allEntries)
                 {
-                    if (!files.Contains(lm) && zip.ExtractFile(lm, tempFile))
-                        newZip.AddFile(lm.Method, tempFile, lm.Name, lm.Comment);
+                    if (!files.Contains(entry) && zip.ExtractFile(entry, tempFile))
+                        newZip.AddFile(entry.Method, tempFile, entry.Name, entry.Comment);
                 }
                 zip.Save();
                 newZip.Save();
@@ -479,7 +479,7 @@ using System.Windows.Forms;
 
             // Prepara los datos.
             Encoding encoder = entrada.UseUtf8 ? Encoding.UTF8 : ZipWriter.defaultEncoding;
-            Byte[] encodedVolumeLabel = encoder.GetBytes(entrada.Name);
+            Byte[] encodedFilename = encoder.GetBytes(entrada.Name);
             {
                 // PKZip file header
                 stream.Write(new Byte[] { 80, 75, 3, 4, 20, 0 }, 0, 6);
@@ -491,19 +491,19 @@ using System.Windows.Forms;
                 stream.Write(BitConverter.GetBytes((UInt16)entrada.Method), 0, 2);
 
                 // Escribe la fecha y la hora de los tick de NTFS.
-                stream.Write(BitConverter.GetBytes((UInt32)(this.ToDosTime(entrada.ModifiedTime))), 0, 4);
+                stream.Write(BitConverter.GetBytes(this.ToDosTime(entrada.ModifiedTime)), 0, 4);
 
                 // Reemplaza las cabeceras.
                 stream.Write(new Byte[12], 0, 12);
 
                 // Tamaño del nombre.
-                stream.Write(BitConverter.GetBytes((UInt16)encodedVolumeLabel.Length), 0, 2);
+                stream.Write(BitConverter.GetBytes((UInt16)encodedFilename.Length), 0, 2);
 
                 // Longitud extra.
                 stream.Write(BitConverter.GetBytes((UInt16)0), 0, 2);
 
                 // Escribe los datos.
-                stream.Write(encodedVolumeLabel, 0, encodedVolumeLabel.Length);
+                stream.Write(encodedFilename, 0, encodedFilename.Length);
             }
 
             entrada.LocalHeaderSize = (UInt32)(stream.Position - iPos);
@@ -527,16 +527,16 @@ using System.Windows.Forms;
                 stream.Write(BitConverter.GetBytes((UInt16)(entrada.Method)), 0, 2);
 
                 // Escribe la fecha y hora de los tick de NTFS.
-                stream.Write(BitConverter.GetBytes((UInt32)this.ToDosTime(entrada.ModifiedTime)), 0, 4);
+                stream.Write(BitConverter.GetBytes(this.ToDosTime(entrada.ModifiedTime)), 0, 4);
 
                 // Escribe el CRC32
                 stream.Write(BitConverter.GetBytes(entrada.Crc32), 0, 4);
 
                 // Escribe el tamaño comprimido.
-                stream.Write(BitConverter.GetBytes(entrada.UncompressedSize), 0, 4);
+                stream.Write(BitConverter.GetBytes(entrada.CompressedSize), 0, 4);
 
                 // Escribe el tamaño original.
-                stream.Write(BitConverter.GetBytes(entrada.CompressedSize), 0, 4);
+                stream.Write(BitConverter.GetBytes(entrada.UncompressedSize), 0, 4);
 
                 // Tamaño del nombre de archivo.
                 stream.Write(BitConverter.GetBytes((UInt16)encodedFilename.Length), 0, 2);
@@ -558,7 +558,7 @@ using System.Windows.Forms;
                 stream.Write(BitConverter.GetBytes((UInt16)0x8080), 0, 2);
 
                 // Posición de la cabecera.
-                stream.Write(BitConverter.GetBytes((UInt32)entrada.HeaderOffset), 0, 4);
+                stream.Write(BitConverter.GetBytes(entrada.HeaderOffset), 0, 4);
 
                 // Escribe los datos.
                 stream.Write(encodedFilename, 0, encodedFilename.Length);
@@ -581,10 +581,10 @@ using System.Windows.Forms;
                 stream.Write(BitConverter.GetBytes((UInt16)(this.entries.Count + this.existingEntries)), 0, 2);
 
                 // Tamaño del directorio central.
-                stream.Write(BitConverter.GetBytes((UInt32)(centralDirSize)), 0, 4);
+                stream.Write(BitConverter.GetBytes(centralDirSize), 0, 4);
 
                 // Desplazamiento de la cabecera.
-                stream.Write(BitConverter.GetBytes((UInt32)(centralDirOffset)), 0, 4);
+                stream.Write(BitConverter.GetBytes(centralDirOffset), 0, 4);
 
                 // Longitud del comentario.
                 stream.Write(BitConverter.GetBytes((UInt16)(encodedComment.Length)), 0, 2);
@@ -603,7 +603,7 @@ using System.Windows.Forms;
                 UInt32 totalLeido = 0;
 
                 long iPos = stream.Position;
-                long ipos = origen.Position;
+                long sourcePosition = origen.Position;
 
                 if (entrada.Method == CompressionMethod.Store)
                     salida = stream;
@@ -638,11 +638,11 @@ using System.Windows.Forms;
 
                 entrada.Crc32 ^= 0xFFFFFFFF;
 
-                entrada.CompressedSize = totalLeido;
-                entrada.UncompressedSize = (UInt32)(stream.Position - iPos);
+                entrada.UncompressedSize = totalLeido;
+                entrada.CompressedSize = (UInt32)(stream.Position - iPos);
 
                 // Si está comprimido es más grande, guarda los datos sin comprimir.
-                if ((entrada.Method == CompressionMethod.Deflate) && (!DisableCompressionRetry) && (origen.CanSeek) && (entrada.UncompressedSize > entrada.CompressedSize))
+                if ((entrada.Method == CompressionMethod.Deflate) && (!DisableCompressionRetry) && (origen.CanSeek) && (entrada.CompressedSize > entrada.UncompressedSize))
                 {
                     // Establece la compresión a NONE.
                     entrada.Method = CompressionMethod.Store;
@@ -650,7 +650,7 @@ using System.Windows.Forms;
                     // Restablece la posición del stream y posteriormente copia los datos
                     stream.Position = iPos;
                     stream.SetLength(iPos);
-                    origen.Position = ipos;
+                    origen.Position = sourcePosition;
                     this.WriteFileData(ref entrada, origen);
                     
                     return;
@@ -677,11 +677,11 @@ using System.Windows.Forms;
         /// </summary>
         private DateTime FromDosTime(UInt32 dt)
         {
-            return new DateTime((Int32)(((UInt32)dt >> 25) + 1980),
-                (Int32)((UInt32)dt >> 21) & 15,
-                (Int32)((UInt32)dt >> 16) & 31,
-                (Int32)((UInt32)dt >> 11) & 31,
-                (Int32)((UInt32)dt >> 5) & 63,
+            return new DateTime((Int32)((dt >> 25) + 1980),
+                (Int32)(dt >> 21) & 15,
+                (Int32)(dt >> 16) & 31,
+                (Int32)(dt >> 11) & 31,
+                (Int32)(dt >> 5) & 63,
                 ((Int32)dt & 31) * 2);
         }
 
@@ -695,13 +695,13 @@ using System.Windows.Forms;
 
             // Escribe el CRC32.
             stream.Position = entrada.HeaderOffset + 14;
-            stream.Write(BitConverter.GetBytes((UInt32)entrada.Crc32), 0, 4);
+            stream.Write(BitConverter.GetBytes(entrada.Crc32), 0, 4);
 
             // Tamaño comprimido.
-            stream.Write(BitConverter.GetBytes((UInt32)entrada.UncompressedSize), 0, 4);
+            stream.Write(BitConverter.GetBytes(entrada.CompressedSize), 0, 4);
 
             // Tamaño original.
-            stream.Write(BitConverter.GetBytes((UInt32)entrada.CompressedSize), 0, 4);
+            stream.Write(BitConverter.GetBytes(entrada.UncompressedSize), 0, 4);
 
             // Restablece la posición del flujo.
             stream.Position = iPos;
@@ -714,15 +714,15 @@ using System.Windows.Forms;
         private String NormalizePath(string ruta)
         {
             // Reemplaza las barras por barras de separación.
-            string by = ruta.Replace('\\', '/');
+            string normalizada = ruta.Replace('\\', '/');
 
             // Comprueba si el dispositivo está en la ruta.
-            Int32 posicion = by.IndexOf(':');
+            Int32 posicion = normalizada.IndexOf(':');
             if (posicion >= 0)
-                by = by.Remove(0, posicion + 1);
+                normalizada = normalizada.Remove(0, posicion + 1);
 
             // Eliminas las barras iniciales.
-            return (by.Trim(new Char[] { '/' }));
+            return (normalizada.Trim(new Char[] { '/' }));
         }
 
         private Boolean LocateCentralDirectory()
@@ -815,9 +815,9 @@ using System.Windows.Forms;
 
             public String Name;
 
-            public UInt32 CompressedSize;
-
             public UInt32 UncompressedSize;
+
+            public UInt32 CompressedSize;
 
             public UInt32 HeaderOffset;
 
