@@ -3,10 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
-using System.Collections.Generic;
-using System.Net.Security;
         /// <summary>
         /// Control Personalizado de Pestañas
         /// </summary>
@@ -140,10 +137,6 @@ using System.Net.Security;
                     LineAlignment = StringAlignment.Center
                 };
 
-                
-                using (var font = new Font(
-                    this.Font.FontFamily, 24, FontStyle.Regular, GraphicsUnit.Pixel))
-                { }
 
                 TabPage page;
                 var i = 0;
@@ -276,12 +269,12 @@ using System.Net.Security;
 
             private struct NativeHookMessage
             {
-                public IntPtr Hwnd;
-                public UIntPtr Timestamp;
+                public IntPtr HwndFrom;
+                public UIntPtr IdFrom;
                 public int Code;
                 public override string ToString()
                 {
-                            return string.Format("hwndFrom={0} idFrom={1} code={2}", this.Hwnd, this.Timestamp, this.Code);}
+                            return string.Format("hwndFrom={0} idFrom={1} code={2}", this.HwndFrom, this.IdFrom, this.Code);}
             }
 
             #endregion
