@@ -651,7 +651,7 @@ namespace Lorbenia.Zep.GalnoVex
             this.lbPolicyRequirements.Name = StringDecryptor.DecodeString(111644021);
             this.lbPolicyRequirements.Size = new Size(418, 88);
             this.lbPolicyRequirements.TabIndex = 19;
-            this.lbPolicyRequirements.KeyDown += new KeyEventHandler(this.lb_urls_KeyDown);
+            this.lbPolicyRequirements.KeyDown += new KeyEventHandler(this.lbPolicyRequirements_KeyDown);
             this.lbPolicyRequirements.Validating += new System.ComponentModel.CancelEventHandler(this.ListBox_Validating);
             //
             // lblPolicyHeader
@@ -874,7 +874,7 @@ namespace Lorbenia.Zep.GalnoVex
             this.cmbSelectTspServer.Size = new Size(270, 22);
             this.cmbSelectTspServer.TabIndex = 2;
             this.cmbSelectTspServer.DropDown += new System.EventHandler(this.cmbSelectTspServer_DropDown);
-            this.cmbSelectTspServer.SelectedIndexChanged += new System.EventHandler(this.OnsmbSelectTspServerChanged);
+            this.cmbSelectTspServer.SelectedIndexChanged += new System.EventHandler(this.cmbSelectTspServer_SelectedIndexChanged);
             this.cmbSelectTspServer.TextUpdate += new System.EventHandler(this.cmbSelectTspServer_TextUpdate);
             this.cmbSelectTspServer.Leave += new System.EventHandler(this.cmbSelectTspServer_Leave);
             this.cmbSelectTspServer.Validating += new System.ComponentModel.CancelEventHandler(this.ListBox_Validating);

@@ -15,7 +15,7 @@ namespace Lorbenia.Zep.GalnoVex
         private List<Config.TsaServer> currentSettings;
         private Hashtable currentPolicySettings;
         private int currentErrorsCount = 0;
-        private int defaultTSPindex = -1;
+        private int shownTspIndex = -1;
 
         public frmOptions()
         {
@@ -43,7 +43,7 @@ namespace Lorbenia.Zep.GalnoVex
                 this.cmbTimeout.SelectedIndex = Config.Timestamp.Timeout;
 
                 //TSP servers panel
-                this.defaultTSPindex = -1;
+                this.shownTspIndex = -1;
                 // The list is a copy, so adding or removing servers does not touch Config until
                 // OK. The server objects themselves are the same instances as in
                 // Config.TsaServers, so field edits reach them directly.
@@ -58,20 +58,20 @@ namespace Lorbenia.Zep.GalnoVex
                     // the index stays at -1 and nothing is selected.
                     if (this.currentSettings[i].IsEnabled)
                     {
-                        this.defaultTSPindex = i;
+                        this.shownTspIndex = i;
                     }
                 }
                 // This assignment raises the selection handler while frmLoaded is still false. The
                 // form is filled from this server without saving anything first and without
                 // enabling OK.
-                this.cmbSelectTspServer.SelectedIndex = this.defaultTSPindex;
+                this.cmbSelectTspServer.SelectedIndex = this.shownTspIndex;
 
                 //Proxy panel
                 this.txtProxyAddress.Text = Config.Proxy.Address;
                 this.txtProxyUser.Text = Config.Proxy.User;
 
-                PasswordDecoder edh = new PasswordDecoder();
-                this.txtProxyPassword.Text = edh.Decrypt(Config.Proxy.Password);
+                PasswordDecoder passwordDecoder = new PasswordDecoder();
+                this.txtProxyPassword.Text = passwordDecoder.Decrypt(Config.Proxy.Password);
                 this.txtProxyPort.Text = Config.Proxy.Port;
                 // The flag is set last, so change events raised while the form is being filled do
                 // not enable OK.
@@ -349,11 +349,11 @@ namespace Lorbenia.Zep.GalnoVex
         }
 
         /// <summary>
-        /// TsaSelected_Index_Changed ComboBox Changed Event
+        /// cmbSelectTspServer Changed Event
         /// </summary>
         /// <param name="sender">Event Sender</param>
         /// <param name="e">Event Arguments</param>
-        private void OnsmbSelectTspServerChanged(object sender, EventArgs e)
+        private void cmbSelectTspServer_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -361,7 +361,7 @@ namespace Lorbenia.Zep.GalnoVex
                 {
                     this.btnOptionsOK.Enabled = true;
                     //Save previously active TSP
-                    this.WireCurrentTspServerForm(this.defaultTSPindex);
+                    this.StoreTspServerForm(this.shownTspIndex);
                 }
 
                 if (this.cmbSelectTspServer.SelectedIndex != -1)
@@ -370,26 +370,26 @@ namespace Lorbenia.Zep.GalnoVex
 
                     // The index comes from the combo box, so the combo items must stay in the same
                     // order as currentSettings.
-                    Config.TsaServer TSPservers = this.currentSettings[this.cmbSelectTspServer.SelectedIndex];
+                    Config.TsaServer tspServer = this.currentSettings[this.cmbSelectTspServer.SelectedIndex];
 
                     //TSP selection data
-                    this.txtTsaAccount.Text = TSPservers.Url;
-                    this.SetHashMethod(this.cmbTspCertHashMethod, TSPservers.HashMethod);
-                    this.chkUsesNonce.Checked = TSPservers.UsesNonce;
-                    this.txtTsaCertPath.Text = TSPservers.PfxFilename;
+                    this.txtTsaAccount.Text = tspServer.Url;
+                    this.SetHashMethod(this.cmbTspCertHashMethod, tspServer.HashMethod);
+                    this.chkUsesNonce.Checked = tspServer.UsesNonce;
+                    this.txtTsaCertPath.Text = tspServer.PfxFilename;
 
-                    PasswordDecoder edh = new PasswordDecoder();
+                    PasswordDecoder passwordDecoder = new PasswordDecoder();
                     // The password is stored encrypted and is shown here decrypted. It is
                     // encrypted again when the form is saved back.
-                    this.txtTsaCertPassword.Text = edh.Decrypt(TSPservers.PfxPassword);
+                    this.txtTsaCertPassword.Text = passwordDecoder.Decrypt(tspServer.PfxPassword);
 
-                    this.txtCertificateSubject.Text = TSPservers.CertificateSubject;
+                    this.txtCertificateSubject.Text = tspServer.CertificateSubject;
                     // The Tag carries two values joined by the decoded separator, and
-                    // WireCurrentTspServerForm splits them again. Both parts must be present even
+                    // StoreTspServerForm splits them again. Both parts must be present even
                     // when they are empty.
-                    this.txtCertificateSubject.Tag = TSPservers.CertificateIssuer + StringDecryptor.DecodeString(111654727) + TSPservers.CertificateSerialNumber;
+                    this.txtCertificateSubject.Tag = tspServer.CertificateIssuer + StringDecryptor.DecodeString(111654727) + tspServer.CertificateSerialNumber;
 
-                    if (TSPservers.CertLocation == Config.TsaServer.TsaCertLocations.Pfx)
+                    if (tspServer.CertLocation == Config.TsaServer.TsaCertLocations.Pfx)
                     {
                         this.rbCertificateFile.Checked = true;
                     }
@@ -398,11 +398,11 @@ namespace Lorbenia.Zep.GalnoVex
                         this.rbCertificateStore.Checked = true;
                     }
 
-                    this.txtTimestampPolicy.Text = TSPservers.TimestampPolicy;
+                    this.txtTimestampPolicy.Text = tspServer.TimestampPolicy;
 
                     // The policy table is keyed by the server's timestamp policy. A missing key gives
                     // null here, and the next line throws into the catch below.
-                    Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[TSPservers.TimestampPolicy];
+                    Config.CertificateInfo policySettings = (Config.CertificateInfo)this.currentPolicySettings[tspServer.TimestampPolicy];
 
                     this.txtValidFrom.Text = policySettings.ValidFrom.ToString();
                     this.txtValidTo.Text = policySettings.ValidTo.ToString();
@@ -412,7 +412,7 @@ namespace Lorbenia.Zep.GalnoVex
 
                     // This index is kept as "the server whose data is on screen". Leave, Delete
                     // and the next switch all depend on it.
-                    this.defaultTSPindex = this.cmbSelectTspServer.SelectedIndex;
+                    this.shownTspIndex = this.cmbSelectTspServer.SelectedIndex;
                 }
                 else
                 {
@@ -479,7 +479,7 @@ namespace Lorbenia.Zep.GalnoVex
                 TimestampPolicy = StringDecryptor.DecodeString(111654775),
             });
 
-            var newtsp = new Config.CertificateInfo
+            var newPolicySettings = new Config.CertificateInfo
             {
                 TimestampPolicy = this.currentSettings.Last().TimestampPolicy,
                 TsaServerUrl = null,
@@ -491,9 +491,9 @@ namespace Lorbenia.Zep.GalnoVex
 
             // The default key is the same for every added server. A second add reuses the first
             // entry instead of throwing on a duplicate key.
-            if (!this.currentPolicySettings.ContainsKey(newtsp.TimestampPolicy))
+            if (!this.currentPolicySettings.ContainsKey(newPolicySettings.TimestampPolicy))
             {
-                this.currentPolicySettings.Add(newtsp.TimestampPolicy, newtsp);
+                this.currentPolicySettings.Add(newPolicySettings.TimestampPolicy, newPolicySettings);
             }
 
             this.cmbSelectTspServer.Items.Add(this.currentSettings.Last().Name);
@@ -525,26 +525,26 @@ namespace Lorbenia.Zep.GalnoVex
                 // The policy entry is removed before the server, because the key is read from the
                 // server being removed. Servers added with defaults share one entry, which stays
                 // while another server still uses it.
-                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[this.defaultTSPindex].TimestampPolicy) == 1)
+                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[this.shownTspIndex].TimestampPolicy) == 1)
                 {
-                    this.currentPolicySettings.Remove(this.currentSettings[this.defaultTSPindex].TimestampPolicy);
+                    this.currentPolicySettings.Remove(this.currentSettings[this.shownTspIndex].TimestampPolicy);
                 }
 
-                this.currentSettings.Remove(this.currentSettings[this.defaultTSPindex]);
+                this.currentSettings.Remove(this.currentSettings[this.shownTspIndex]);
 
                 if (this.cmbSelectTspServer.Items.Count > 0)
                 {
                    // The index is cleared before reselecting, so the change handler does not save
                    // form data into a removed or shifted slot.
-                   this.defaultTSPindex = -1;
+                   this.shownTspIndex = -1;
                    this.cmbSelectTspServer.SelectedIndex = 0;
                    return;
                 }
 
                 // With no servers left, the change handler is called directly to empty and disable
                 // the server panel.
-                this.defaultTSPindex = -1;
-                this.OnsmbSelectTspServerChanged(null, null);
+                this.shownTspIndex = -1;
+                this.cmbSelectTspServer_SelectedIndexChanged(null, null);
             }
         }
 
@@ -557,13 +557,13 @@ namespace Lorbenia.Zep.GalnoVex
         {
             // Typing in the combo box only changes its text. The text becomes the server's name,
             // and its list item, when focus leaves or the list drops down.
-            if (this.defaultTSPindex != -1)
+            if (this.shownTspIndex != -1)
             {
-                this.currentSettings[this.defaultTSPindex].Name = this.cmbSelectTspServer.Text;
-                this.cmbSelectTspServer.Items[this.defaultTSPindex] = this.cmbSelectTspServer.Text;
+                this.currentSettings[this.shownTspIndex].Name = this.cmbSelectTspServer.Text;
+                this.cmbSelectTspServer.Items[this.shownTspIndex] = this.cmbSelectTspServer.Text;
                 // Replacing the item can reset the selection, so the selection is restored to the
                 // same server.
-                this.cmbSelectTspServer.SelectedIndex = this.defaultTSPindex;
+                this.cmbSelectTspServer.SelectedIndex = this.shownTspIndex;
             }
         }
 
@@ -626,11 +626,11 @@ namespace Lorbenia.Zep.GalnoVex
         }
 
         /// <summary>
-        /// lb_urls_KeyDown Event
+        /// lbPolicyRequirements_KeyDown Event
         /// </summary>
         /// <param name="sender">Event Sender</param>
         /// <param name="e">Event Arguments</param>
-        private void lb_urls_KeyDown(object sender, KeyEventArgs e)
+        private void lbPolicyRequirements_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
             {
@@ -838,7 +838,7 @@ namespace Lorbenia.Zep.GalnoVex
         /// Stores the form data of a TSP-Server
         /// </summary>
         /// <param name="index">TSP Config Index</param>
-        private void WireCurrentTspServerForm(int index)
+        private void StoreTspServerForm(int index)
         {
             // An index of -1 means there is no server on screen, so there is nothing to save.
             if (index == -1)
@@ -866,12 +866,12 @@ namespace Lorbenia.Zep.GalnoVex
             // The Tag holds two parts joined by a separator when a server is shown or a
             // certificate is picked, and this split needs both parts, so parts [0] and [1] must
             // exist. The first is the issuer and the second the serial number.
-            string[] certPathparts = ((string)this.txtCertificateSubject.Tag).Split(new char[] { '♦' });
-            this.currentSettings[index].CertificateIssuer = certPathparts[0];
-            this.currentSettings[index].CertificateSerialNumber = certPathparts[1];
+            string[] certificateParts = ((string)this.txtCertificateSubject.Tag).Split(new char[] { '♦' });
+            this.currentSettings[index].CertificateIssuer = certificateParts[0];
+            this.currentSettings[index].CertificateSerialNumber = certificateParts[1];
 
-            PasswordDecoder edh = new PasswordDecoder();
-            this.currentSettings[index].PfxPassword = edh.Encrypt(this.txtTsaCertPassword.Text);
+            PasswordDecoder passwordDecoder = new PasswordDecoder();
+            this.currentSettings[index].PfxPassword = passwordDecoder.Encrypt(this.txtTsaCertPassword.Text);
 
             // When the policy text changed to a key not yet in the table, the entry is moved under
             // the new key. It keeps the old TsaServerUrl and takes the dates, requirements and hash
@@ -879,7 +879,7 @@ namespace Lorbenia.Zep.GalnoVex
             // old key is updated instead, in the block below.
             if (this.currentSettings[index].TimestampPolicy != this.txtTimestampPolicy.Text && !this.currentPolicySettings.ContainsKey(this.txtTimestampPolicy.Text))
             {
-                Config.CertificateInfo tsaServersTmpConfig = new Config.CertificateInfo()
+                Config.CertificateInfo movedPolicySettings = new Config.CertificateInfo()
                 {
                     TimestampPolicy = this.txtTimestampPolicy.Text,
                     TsaServerUrl = ((Config.CertificateInfo)this.currentPolicySettings[this.currentSettings[index].TimestampPolicy]).TsaServerUrl,
@@ -895,8 +895,8 @@ namespace Lorbenia.Zep.GalnoVex
                 {
                     this.currentPolicySettings.Remove(this.currentSettings[index].TimestampPolicy);
                 }
-                this.currentSettings[index].TimestampPolicy = tsaServersTmpConfig.TimestampPolicy;
-                this.currentPolicySettings.Add(tsaServersTmpConfig.TimestampPolicy, tsaServersTmpConfig);
+                this.currentSettings[index].TimestampPolicy = movedPolicySettings.TimestampPolicy;
+                this.currentPolicySettings.Add(movedPolicySettings.TimestampPolicy, movedPolicySettings);
                 return;
             }
 
@@ -936,7 +936,7 @@ namespace Lorbenia.Zep.GalnoVex
             };
 
             //TSP Servers panel
-            this.WireCurrentTspServerForm(this.cmbSelectTspServer.SelectedIndex);
+            this.StoreTspServerForm(this.cmbSelectTspServer.SelectedIndex);
             // The edited list replaces the stored one, and exactly the selected server is marked
             // enabled. When nothing is selected, every server ends up disabled.
             Config.TsaServers = this.currentSettings;
@@ -950,9 +950,9 @@ namespace Lorbenia.Zep.GalnoVex
             //Proxy panel
             Config.Proxy.Address = this.txtProxyAddress.Text;
             Config.Proxy.User = this.txtProxyUser.Text;
-            PasswordDecoder edh = new PasswordDecoder();
+            PasswordDecoder passwordDecoder = new PasswordDecoder();
             // The proxy password is encrypted again before it is stored.
-            Config.Proxy.Password = edh.Encrypt(this.txtProxyPassword.Text);
+            Config.Proxy.Password = passwordDecoder.Encrypt(this.txtProxyPassword.Text);
             Config.Proxy.Port = this.txtProxyPort.Text;
         }
     }
