@@ -260,7 +260,7 @@ this.Controls.Add(btnExtra);
 this.Controls.Add(btnOk);
 this.Controls.Add(dataGridCertificates);
 this.Controls.Add(textBoxInfo);
-this.Font = new System.Drawing.Font(StringDecryptor.DecodeString(111649420), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)238);
+this.Font = new System.Drawing.Font(StringDecryptor.DecodeString(111649420), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
 FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 MaximizeBox = false;
 MinimizeBox = false;

@@ -27,38 +27,38 @@ internal sealed class SignatureServiceClient
 
 	public byte[] PostWithCertificateFile(byte[] data, string certificatePath, string url)
 	{
-		X509Certificate2Collection x509Certificate2Collection = null;
+		X509Certificate2Collection clientCertificates = null;
 		if (!string.IsNullOrEmpty(certificatePath))
 		{
 			X509Certificate cert = new X509Certificate(File.ReadAllBytes(certificatePath));
-			x509Certificate2Collection = new X509Certificate2Collection();
-			x509Certificate2Collection.Add(cert);
+			clientCertificates = new X509Certificate2Collection();
+			clientCertificates.Add(cert);
 		}
-		return this.PostWithCertificates(data, x509Certificate2Collection, url);
+		return this.PostWithCertificates(data, clientCertificates, url);
 	}
 
 	public byte[] PostWithCertificateFromStore(byte[] data, string issuerName, string serialNumber, string url)
 	{
-		X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-		x509Store.Open(OpenFlags.ReadOnly);
+		X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+		store.Open(OpenFlags.ReadOnly);
 		try
 		{
-			X509Certificate2Collection certificates = x509Store.Certificates.Find(X509FindType.FindBySerialNumber, (object)serialNumber, true);
+			X509Certificate2Collection certificates = store.Certificates.Find(X509FindType.FindBySerialNumber, serialNumber, true);
 			if (certificates.Count > 1)
 			{
-				certificates = certificates.Find(X509FindType.FindByIssuerName, (object)issuerName, true);
+				certificates = certificates.Find(X509FindType.FindByIssuerName, issuerName, true);
 			}
 			if (certificates.Count != 1)
 			{
 				throw new Exception(string.Format(StringDecryptor.DecodeString(111642526), issuerName, serialNumber, Environment.NewLine));
 			}
-			X509Certificate2Collection x509Certificate2Collection = new X509Certificate2Collection();
-			x509Certificate2Collection.Add(certificates[0]);
-			return this.PostWithCertificates(data, x509Certificate2Collection, url);
+			X509Certificate2Collection clientCertificates = new X509Certificate2Collection();
+			clientCertificates.Add(certificates[0]);
+			return this.PostWithCertificates(data, clientCertificates, url);
 		}
 		finally
 		{
-			x509Store.Close();
+			store.Close();
 		}
 	}
 
@@ -68,8 +68,7 @@ internal sealed class SignatureServiceClient
 		try
 		{
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
-			bool flag = this.GetTrustAllCertificates();
-			if (flag)
+			if (this.GetTrustAllCertificates())
 			{
 				// Set on this request alone, not process-wide, so other requests keep their own checks.
 				httpWebRequest.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CertificateValidation.ValidateServerCertificate);
@@ -101,7 +100,7 @@ internal sealed class SignatureServiceClient
 			}
 			httpWebRequest.Method = StringDecryptor.DecodeString(111641826);
 			httpWebRequest.ContentType = StringDecryptor.DecodeString(111641847);
-			httpWebRequest.ContentLength = (long)data.Length;
+			httpWebRequest.ContentLength = data.Length;
 			Stream requestStream = httpWebRequest.GetRequestStream();
 			requestStream.Write(data, 0, data.Length);
 			requestStream.Close();

@@ -382,9 +382,9 @@ namespace Lorbenia.Zep.GalnoVex
                                 timestampZipContent = timestampZipBody.ToArray();
                             }
 
-                            string timestampBody1 = Convert.ToBase64String(timestampZipContent);
+                            string timestampZipBase64 = Convert.ToBase64String(timestampZipContent);
 
-                            if ((int)mobileSignService.InvokeMember(StringDecryptor.DecodeString(111650044), BindingFlags.InvokeMethod, null, mobileSignObj, new object[] { timestampBody1 }) != 0)
+                            if ((int)mobileSignService.InvokeMember(StringDecryptor.DecodeString(111650044), BindingFlags.InvokeMethod, null, mobileSignObj, new object[] { timestampZipBase64 }) != 0)
                             {
                                 signedPdfContent += Environment.NewLine;
                                 signedPdfContent += StringDecryptor.DecodeString(111649796) + mobileSignService.InvokeMember(StringDecryptor.DecodeString(111650670), BindingFlags.GetProperty, null, mobileSignObj, null).ToString();
@@ -616,9 +616,9 @@ namespace Lorbenia.Zep.GalnoVex
                                 timestampZipContent = timestampZipBody.ToArray();
                             }
 
-                            string timestampBody1 = Convert.ToBase64String(timestampZipContent);
+                            string timestampZipBase64 = Convert.ToBase64String(timestampZipContent);
 
-                            if ((int)newMobileSignService.InvokeMember(StringDecryptor.DecodeString(111650044), BindingFlags.InvokeMethod, null, newMobileSignObj, new object[] { timestampBody1 }) != 0)
+                            if ((int)newMobileSignService.InvokeMember(StringDecryptor.DecodeString(111650044), BindingFlags.InvokeMethod, null, newMobileSignObj, new object[] { timestampZipBase64 }) != 0)
                             {
                                 signedPdfContent += Environment.NewLine;
                                 signedPdfContent += StringDecryptor.DecodeString(111649796) + newMobileSignService.InvokeMember(StringDecryptor.DecodeString(111650670), BindingFlags.GetProperty, null, newMobileSignObj, null).ToString();
@@ -732,13 +732,13 @@ namespace Lorbenia.Zep.GalnoVex
         {
             try
             {
-                Array a = (Array)e.Data.GetData(DataFormats.FileDrop);
+                Array droppedFiles = (Array)e.Data.GetData(DataFormats.FileDrop);
 
-                if (a != null)
+                if (droppedFiles != null)
                 {
-                    for (int i = 0; i < a.GetLength(0); i++)
+                    for (int i = 0; i < droppedFiles.GetLength(0); i++)
                     {
-                        txtInFile.Text += a.GetValue(i).ToString() + Environment.NewLine;
+                        txtInFile.Text += droppedFiles.GetValue(i).ToString() + Environment.NewLine;
                     }
                 }
             }
@@ -937,14 +937,14 @@ namespace Lorbenia.Zep.GalnoVex
             }
 
             // Directory.GetParent returns null for a root path, and .FullName would then throw.
-            string result1 = Directory.GetParent(result).FullName;
+            string parentFolder = Directory.GetParent(result).FullName;
 
             if (Environment.OSVersion.Version.Major >= 6)
             {
-                result1 = Directory.GetParent(result1).FullName;
+                parentFolder = Directory.GetParent(parentFolder).FullName;
             }
 
-            return Path.Combine(result1, StringDecryptor.DecodeString(111656126), StringDecryptor.DecodeString(111656113), StringDecryptor.DecodeString(111656128));
+            return Path.Combine(parentFolder, StringDecryptor.DecodeString(111656126), StringDecryptor.DecodeString(111656113), StringDecryptor.DecodeString(111656128));
         }
 
         private void btnExportResultToDisk_Click(object sender, EventArgs e)
