@@ -60,7 +60,7 @@ namespace Lorbenia.Zep.GalnoVex
             // message. The order matters: the licence box stores its files in the temp folder, so
             // the folder is created first. CheckMobileSigningServices reads the signing mode,
             // so the configuration is loaded before it.
-            btnSign.Enabled = CreateTempDir() && IsLicenseValid() && CreateConfigXml() && CheckMobileSigningServices();
+            btnSign.Enabled = CreateTempDir() && IsLicenseValid() && LoadConfig() && CheckMobileSigningServices();
 
             // The licence label and link appear for any failing check, not just a licence failure.
             // The link shows lastError.
@@ -142,7 +142,7 @@ namespace Lorbenia.Zep.GalnoVex
         /// configuration becomes false with the exception text in lastError. The local variable is
         /// not used afterwards.
         /// </summary>
-        private bool CreateConfigXml()
+        private bool LoadConfig()
         {
             try
             {
