@@ -33,8 +33,8 @@ namespace Lorbenia.Zep.GalnoVex
         private Panel tlpTspServerSelected;
         private ComboBox cmbTspCertHashMethod;
         private Label lblTspCertHashMethod;
-        private TextBox txtTsaAccount;
-        private Label lblTsaAccount;
+        private TextBox txtTsaUrl;
+        private Label lblTsaUrl;
         private ComboBox cmbSelectTspServer;
         private Button btnOptionsCancel;
         private Button btnOptionsOK;
@@ -140,8 +140,8 @@ namespace Lorbenia.Zep.GalnoVex
             this.lblTimestampPolicy = new Label();
             this.cmbTspCertHashMethod = new ComboBox();
             this.lblTspCertHashMethod = new Label();
-            this.txtTsaAccount = new TextBox();
-            this.lblTsaAccount = new Label();
+            this.txtTsaUrl = new TextBox();
+            this.lblTsaUrl = new Label();
             this.cmbSelectTspServer = new ComboBox();
             this.tabProxy = new TabPage();
             this.txtProxyPort = new TextBox();
@@ -548,8 +548,8 @@ namespace Lorbenia.Zep.GalnoVex
             this.tlpTspServerSelected.Controls.Add(this.lblTimestampPolicy);
             this.tlpTspServerSelected.Controls.Add(this.cmbTspCertHashMethod);
             this.tlpTspServerSelected.Controls.Add(this.lblTspCertHashMethod);
-            this.tlpTspServerSelected.Controls.Add(this.txtTsaAccount);
-            this.tlpTspServerSelected.Controls.Add(this.lblTsaAccount);
+            this.tlpTspServerSelected.Controls.Add(this.txtTsaUrl);
+            this.tlpTspServerSelected.Controls.Add(this.lblTsaUrl);
             this.tlpTspServerSelected.Location = new Point(17, 91);
             this.tlpTspServerSelected.Margin = new Padding(10);
             this.tlpTspServerSelected.Name = StringDecryptor.DecodeString(111643890);
@@ -840,30 +840,30 @@ namespace Lorbenia.Zep.GalnoVex
             this.lblTspCertHashMethod.TabIndex = 2;
             this.lblTspCertHashMethod.Text = StringDecryptor.DecodeString(111643454);
             //
-            // txtTsaAccount
+            // txtTsaUrl
             //
-            this.txtTsaAccount.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtTsaAccount.BorderStyle = BorderStyle.FixedSingle;
-            this.txtTsaAccount.Font = new Font(StringDecryptor.DecodeString(111649420), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.txtTsaAccount.Location = new Point(126, 14);
-            this.txtTsaAccount.Name = StringDecryptor.DecodeString(111640803);
-            this.txtTsaAccount.Size = new Size(335, 22);
-            this.txtTsaAccount.TabIndex = 1;
-            this.txtTsaAccount.Tag = StringDecryptor.DecodeString(111654387);
-            this.txtTsaAccount.TextChanged += new System.EventHandler(this.OnSettingsChanged);
-            this.txtTsaAccount.Validating += new System.ComponentModel.CancelEventHandler(this.UrlTextBox_Validating);
+            this.txtTsaUrl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.txtTsaUrl.BorderStyle = BorderStyle.FixedSingle;
+            this.txtTsaUrl.Font = new Font(StringDecryptor.DecodeString(111649420), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.txtTsaUrl.Location = new Point(126, 14);
+            this.txtTsaUrl.Name = StringDecryptor.DecodeString(111640803);
+            this.txtTsaUrl.Size = new Size(335, 22);
+            this.txtTsaUrl.TabIndex = 1;
+            this.txtTsaUrl.Tag = StringDecryptor.DecodeString(111654387);
+            this.txtTsaUrl.TextChanged += new System.EventHandler(this.OnSettingsChanged);
+            this.txtTsaUrl.Validating += new System.ComponentModel.CancelEventHandler(this.UrlTextBox_Validating);
             //
-            // lblTsaAccount
+            // lblTsaUrl
             //
-            this.lblTsaAccount.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.lblTsaAccount.AutoSize = true;
-            this.lblTsaAccount.Font = new Font(StringDecryptor.DecodeString(111649420), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lblTsaAccount.Location = new Point(13, 16);
-            this.lblTsaAccount.Margin = new Padding(3, 0, 10, 0);
-            this.lblTsaAccount.Name = StringDecryptor.DecodeString(111640590);
-            this.lblTsaAccount.Size = new Size(88, 14);
-            this.lblTsaAccount.TabIndex = 0;
-            this.lblTsaAccount.Text = StringDecryptor.DecodeString(111640600);
+            this.lblTsaUrl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.lblTsaUrl.AutoSize = true;
+            this.lblTsaUrl.Font = new Font(StringDecryptor.DecodeString(111649420), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.lblTsaUrl.Location = new Point(13, 16);
+            this.lblTsaUrl.Margin = new Padding(3, 0, 10, 0);
+            this.lblTsaUrl.Name = StringDecryptor.DecodeString(111640590);
+            this.lblTsaUrl.Size = new Size(88, 14);
+            this.lblTsaUrl.TabIndex = 0;
+            this.lblTsaUrl.Text = StringDecryptor.DecodeString(111640600);
             //
             // cmbSelectTspServer
             //

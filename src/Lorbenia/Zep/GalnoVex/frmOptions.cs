@@ -373,7 +373,7 @@ namespace Lorbenia.Zep.GalnoVex
                     Config.TsaServer tspServer = this.currentSettings[this.cmbSelectTspServer.SelectedIndex];
 
                     //TSP selection data
-                    this.txtTsaAccount.Text = tspServer.Url;
+                    this.txtTsaUrl.Text = tspServer.Url;
                     this.SetHashMethod(this.cmbTspCertHashMethod, tspServer.HashMethod);
                     this.chkUsesNonce.Checked = tspServer.UsesNonce;
                     this.txtTsaCertPath.Text = tspServer.PfxFilename;
@@ -418,7 +418,7 @@ namespace Lorbenia.Zep.GalnoVex
                 {
                     this.cmbSelectTspServer.Text = string.Empty;
 
-                    this.txtTsaAccount.Text = string.Empty;
+                    this.txtTsaUrl.Text = string.Empty;
                     this.SetHashMethod(this.cmbTspCertHashMethod, string.Empty);
                     this.chkUsesNonce.Checked = false;
                     this.txtTsaCertPath.Text = string.Empty;
@@ -847,7 +847,7 @@ namespace Lorbenia.Zep.GalnoVex
             }
 
             this.currentSettings[index].Name = this.cmbSelectTspServer.Items[index].ToString();
-            this.currentSettings[index].Url = this.txtTsaAccount.Text;
+            this.currentSettings[index].Url = this.txtTsaUrl.Text;
             // SelectedItem must not be null here. With nothing selected, ToString throws.
             this.currentSettings[index].HashMethod = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
             this.currentSettings[index].UsesNonce = this.chkUsesNonce.Checked;
