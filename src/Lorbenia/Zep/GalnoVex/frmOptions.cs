@@ -523,12 +523,8 @@ namespace Lorbenia.Zep.GalnoVex
                 this.cmbSelectTspServer.Items.RemoveAt(this.cmbSelectTspServer.SelectedIndex);
 
                 // The policy entry is removed before the server, because the key is read from the
-                // server being removed. Servers added with defaults share one entry, which stays
-                // while another server still uses it.
-                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[this.shownTspIndex].TimestampPolicy) == 1)
-                {
-                    this.currentPolicySettings.Remove(this.currentSettings[this.shownTspIndex].TimestampPolicy);
-                }
+                // server being removed.
+                this.RemoveUnsharedPolicy(this.shownTspIndex);
 
                 this.currentSettings.Remove(this.currentSettings[this.shownTspIndex]);
 
@@ -890,11 +886,8 @@ namespace Lorbenia.Zep.GalnoVex
                 };
 
                 // The old key is removed before TimestampPolicy is changed, because it is the
-                // lookup key for this server's entry. An entry that another server shares stays.
-                if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[index].TimestampPolicy) == 1)
-                {
-                    this.currentPolicySettings.Remove(this.currentSettings[index].TimestampPolicy);
-                }
+                // lookup key for this server's entry.
+                this.RemoveUnsharedPolicy(index);
                 this.currentSettings[index].TimestampPolicy = movedPolicySettings.TimestampPolicy;
                 this.currentPolicySettings.Add(movedPolicySettings.TimestampPolicy, movedPolicySettings);
                 return;
@@ -909,6 +902,19 @@ namespace Lorbenia.Zep.GalnoVex
             policySettings.ValidTo = DateTime.Parse(this.txtValidTo.Text);
             policySettings.Requirements = new List<string>(this.lbPolicyRequirements.Items.Cast<object>().Select(e => e.ToString()).ToArray());
             policySettings.HashMethod = this.GetHashMethod(this.cmbTspCertHashMethod.SelectedItem.ToString());
+        }
+
+        /// <summary>
+        /// Removes the policy entry of a server unless another server uses it too; servers added
+        /// with defaults share one entry.
+        /// </summary>
+        /// <param name="index">TSP Config Index</param>
+        private void RemoveUnsharedPolicy(int index)
+        {
+            if (this.currentSettings.Count(server => server.TimestampPolicy == this.currentSettings[index].TimestampPolicy) == 1)
+            {
+                this.currentPolicySettings.Remove(this.currentSettings[index].TimestampPolicy);
+            }
         }
 
         /// <summary>
